@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Reservation.PCL.Models;
 using Reservation.PCL.Models.Response;
-using Reservation.PCL.Services;
 using Reservation.PCL.Models.Requests;
 using Reservation.PCL.Interfaces.Models;
 using Reservation.PCL.Models.Response.EventResponce;
@@ -125,7 +124,7 @@ namespace Reservation.PCL.Helpers
         }
 
         /// <summary>
-        /// The date argument is ignored; the request always uses the current local time.
+        /// Asks for the courses booked from today up to the given date.
         /// </summary>
         public async static Task<CoursesResponse> GetTodayBookedCourses(DateTime date)
         {
@@ -143,7 +142,7 @@ namespace Reservation.PCL.Helpers
                 var service = new CoursesServices();
 
                 coursesResponse = await service.GetTodayBookedCourses(Token, UserName, Password, UserResourceId,
-                    ClientId, SystemUri, DateTime.Now);
+                    ClientId, SystemUri, date);
 
                 // Converts dates to local time only on success. ToLocalTime treats a value whose
                 // Kind is Unspecified as UTC, so calling this twice on the same objects would

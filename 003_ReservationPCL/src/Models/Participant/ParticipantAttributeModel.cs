@@ -1,0 +1,7 @@
+namespace Reservation.PCL.Models.Participant
+{
+    public class ParticipantAttributeModel
+    {
+        public string Name { get; set; }
+    }
+}

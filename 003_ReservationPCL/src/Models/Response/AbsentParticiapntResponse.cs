@@ -1,0 +1,6 @@
+namespace Reservation.PCL.Models.Response
+{
+    public class AbsentParticiapntResponse : BaseResponse
+    {
+    }
+}

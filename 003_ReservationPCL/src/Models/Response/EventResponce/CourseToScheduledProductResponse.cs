@@ -1,0 +1,7 @@
+namespace Reservation.PCL.Models.Response.EventResponce
+{
+    public class CourseToScheduledProductResponse : BaseResponse
+    {
+        public CourseToScheduledProductModel CourseToScheduledProduct { get; set; }
+    }
+}
