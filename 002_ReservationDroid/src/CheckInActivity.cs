@@ -269,7 +269,7 @@ namespace Reservation.Droid
                             LastName = secondTitle.Text,
                             Mobile = mobile.Text,
                             Phone = phone.Text,
-                            Sex = ParticipantSex.All
+                            Sex = ParticipantSex.Unknown
                         },
                         ScheduledProductEventId = course.ScheduledProductEventId,
                         ScheduledProductId = course.ScheduledProductId

@@ -243,7 +243,7 @@ namespace Reservation.Droid
 
                             TextView _eventDateTime = new TextView(this.Activity);
                             _eventDateTime.SetTextColor(Color.ParseColor(GrayTextColor));
-                            _eventDateTime.Text = $"{eventData.StartDateTimeUtc.ToString(DateTimeFormatFull)}  {Resources.GetText(Resource.String.attendants)}:{eventData.ParticipantsCount}/{response.CourseToScheduledProduct.MaxParticipantsCount}";
+                            _eventDateTime.Text = $"{eventData.StartDateTimeUtc.ToString(DateTimeFormat)}  {Resources.GetText(Resource.String.attendants)}:{eventData.ParticipantsCount}/{response.CourseToScheduledProduct.MaxParticipantsCount}";
                             _eventDateTime.LayoutParameters = new TableRow.LayoutParams(0);
 
                             _rowData.AddView(courseHeadingText);

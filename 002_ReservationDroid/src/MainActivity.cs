@@ -130,8 +130,8 @@ namespace Reservation.Droid
         {
             base.OnBackPressed();
 
-            ViewPager pager = (ViewPager)FindViewById(Resource.Layout.pager);
-            pager.SetCurrentItem(0, true);          
+            ViewPager pager = (ViewPager)FindViewById(Resource.Id.pager1);
+            pager?.SetCurrentItem(0, true);          
         }
 
         protected override void OnResume()

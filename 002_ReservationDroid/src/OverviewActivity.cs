@@ -13,7 +13,6 @@ using Android.Support.V4.View;
 using Android.Util;
 
 using Reservation.Droid.Fragments;
-using Reservation.Droid.Dialogs;
 using Reservation.Droid.Interfaces;
 using Reservation.Droid.Helpers;
 
@@ -74,7 +73,7 @@ namespace Reservation.Droid
                 _view = inflater.Inflate(Resource.Layout.OverviewView, container, false);
                 CheckNetwork();
                 var metrics = Resources.DisplayMetrics;
-                SettingsHelper.DeviceType = Reservation.PCL.Enums.DeviceTypeEnum.Phone;
+                SettingsHelper.DeviceType = Reservation.PCL.Enums.DeviceTypeEnum.Android;
                 Init();
                 InitControls();
                 InitValues();
