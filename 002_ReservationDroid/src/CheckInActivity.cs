@@ -667,10 +667,9 @@ namespace Reservation.Droid
                 bool response = await UpdateParticipantNote(participantResponse, note.Text, course.CommonInfo.ScheduledProductId);
                 if (response)
                 {
-                    // After the note is saved, the page reloads with the course ID as its first
-                    // argument. UpdatePage treats that argument as the scheduled product ID, or
-                    // falls back to DataModel when it is 0.
-                    await UpdatePage(course.CourseId);
+                    // After the note is saved, the page reloads for the same event, so the note
+                    // shows on the participant's details link.
+                    await UpdatePage(course.CommonInfo.ScheduledProductId, course.CommonInfo.ScheduledProductEventId);
                     this.ShowAlertDialog(this.Resources.GetText(Resource.String.successfullysaved));
                 }
                 else
@@ -781,9 +780,8 @@ namespace Reservation.Droid
             _prevCourse = _view.FindViewById<ImageView>(Resource.Id.prevCourse);
             _prevCourse.Click += async (sender, e) =>
             {
-                // Moving back from 0 wraps to the last index. A result of 0 is then also turned
-                // into the last index, so with three events stepping back from 1 lands on 2, not
-                // 0, and index 0 is never reached this way.
+                // Moving back from 0 wraps to the last index. With three events the positions
+                // run 0 → 2 → 1 → 0.
                 if (currentposition == 0)
                 {
                     currentposition = _events.Count - 1;
@@ -791,10 +789,6 @@ namespace Reservation.Droid
                 else
                 {
                     currentposition--;
-                }
-                if (currentposition == 0)
-                {
-                    currentposition = _events.Count - 1;
                 }
                 if (currentposition >= 0 && _events != null)
                 {

@@ -256,10 +256,10 @@ namespace Reservation.Droid
                                     vc.CheckInFragment.CanOpen = true;
 
                                     ViewPager viewPager = ((PagerActivity)_view.Context).Pager;
-                                    // Page index 2 is the check-in page and index 3 in EventList
+                                    // Page index 4 is the check-in page and index 3 in EventList
                                     // is the event list; both depend on the page order of the
                                     // pager in PagerActivity.
-                                    viewPager.SetCurrentItem(2, true);
+                                    viewPager.SetCurrentItem(4, true);
                                 }
                                 else
                                 {

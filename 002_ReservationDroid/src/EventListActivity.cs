@@ -81,7 +81,7 @@ namespace Reservation.Droid
             bool result = f.Result;
             if (result && _courses.Count != 0 && PCL.Models.DataModel.ScheduledProductId != 0)
             {
-                currentposition = _courses.IndexOf(_courses.FirstOrDefault(p => p.Id == PCL.Models.DataModel.ScheduledProductId));
+                currentposition = _courses.IndexOf(_courses.FirstOrDefault(p => p.Id == PCL.Models.DataModel.SelectedCourseId));
             }
             //LOAD COURSES
 

@@ -59,19 +59,23 @@ namespace Android.OS
         public System.Exception Crash { get; private set; }
 
         /// <summary>
-        /// Starts the UI thread with its message loop; the device calls it once.
+        /// Starts a UI thread with its message loop, which becomes the main one; the device calls it
+        /// once a phone.
         /// </summary>
         public static Looper StartMainThread()
         {
             var looper = new Looper();
-            MainLooper = looper;
-            ActivitySource.AddActivityListener(new ActivityListener
+            if (MainLooper == null)
             {
-                ShouldListenTo = source => source.Name == "System.Net.Http",
-                Sample = (ref ActivityCreationOptions<ActivityContext> options) => ActivitySamplingResult.PropagationData,
-                ActivityStarted = activity => Interlocked.Increment(ref requests),
-                ActivityStopped = activity => Interlocked.Decrement(ref requests)
-            });
+                ActivitySource.AddActivityListener(new ActivityListener
+                {
+                    ShouldListenTo = source => source.Name == "System.Net.Http",
+                    Sample = (ref ActivityCreationOptions<ActivityContext> options) => ActivitySamplingResult.PropagationData,
+                    ActivityStarted = activity => Interlocked.Increment(ref requests),
+                    ActivityStopped = activity => Interlocked.Decrement(ref requests)
+                });
+            }
+            MainLooper = looper;
             new Thread(looper.Loop) { IsBackground = true, Name = "main" }.Start();
             return looper;
         }

@@ -27,7 +27,7 @@ namespace Device
         public Phone(string dataDirectory)
         {
             AndroidHost.DataDirectory = Path.GetFullPath(dataDirectory);
-            looper = Looper.MainLooper ?? Looper.StartMainThread();
+            looper = Looper.StartMainThread();
         }
 
         public bool Crashed => looper.Crash != null;
@@ -49,7 +49,7 @@ namespace Device
             var parts = command.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             var argument = parts.Length > 1 ? string.Join(" ", parts.Skip(1)) : string.Empty;
             string error = null;
-            looper.Send(() => error = Run(parts[0], argument, parts));
+            looper.Post(() => error = Run(parts[0], argument, parts));
             var screen = Settle();
             return error == null ? screen : "!! " + error + Environment.NewLine + screen;
         }
@@ -78,7 +78,12 @@ namespace Device
                     spinner.SetSelection(item);
                     return null;
                 case "swipe":
-                    Pager().CurrentItem = int.Parse(argument);
+                    var pager = Visible()[0].Select(v => v.View).OfType<ViewPager>().FirstOrDefault();
+                    if (pager == null)
+                    {
+                        return "no pager shown";
+                    }
+                    pager.CurrentItem = int.Parse(argument);
                     return null;
                 case "day":
                     return Day(DateTime.ParseExact(argument, "yyyy-MM-dd", CultureInfo.InvariantCulture));
@@ -183,8 +188,6 @@ namespace Device
                 }
             }
         }
-
-        private ViewPager Pager() => Visible().SelectMany(w => w).Select(v => v.View).OfType<ViewPager>().First();
 
         /// <summary>
         /// The first view named or showing the target, in the window on top first.
@@ -304,6 +307,8 @@ namespace Device
             {
                 case MaterialCalendarView calendar:
                     return type + " " + Month(calendar);
+                case ViewPager pager:
+                    return $"{type} page {pager.CurrentItem} of 0-{pager.Adapter.Count - 1}";
                 case TextView textView:
                     var style = textView.TypefaceStyle == Android.Graphics.TypefaceStyle.Bold ? " bold" : string.Empty;
                     var color = textView.TextColor is Android.Graphics.Color c && (int)c != Android.Graphics.Color.Black && (int)c != Android.Graphics.Color.Gray ? " " + c : string.Empty;
@@ -342,6 +347,6 @@ namespace Device
             return text.ToString().TrimEnd();
         }
 
-        private static string Join(string title, string message) => string.IsNullOrEmpty(title) ? message : string.IsNullOrEmpty(message) ? title : title + " - " + message;
+        private static string Join(string title, string message) => (string.IsNullOrEmpty(title) ? message : string.IsNullOrEmpty(message) ? title : title + " - " + message).Replace("\n", " | ");
     }
 }
