@@ -112,8 +112,6 @@ namespace Android.App
 
         public View CurrentFocus { get; internal set; }
 
-        public bool IsFinishing { get; private set; }
-
         public MenuInflater MenuInflater => new MenuInflater(this);
 
         protected internal virtual void OnCreate(Bundle savedInstanceState)
@@ -135,7 +133,6 @@ namespace Android.App
 
         public void Finish()
         {
-            IsFinishing = true;
             AndroidHost.Finish(this);
         }
 
@@ -189,10 +186,7 @@ namespace Android.App
             {
                 throw new Java.Lang.RuntimeException("Can't create handler inside thread that has not called Looper.prepare()");
             }
-            Context = context;
         }
-
-        public Context Context { get; }
 
         public bool IsShowing => AndroidHost.Windows.Contains(this);
 
@@ -212,10 +206,6 @@ namespace Android.App
 
     public class AlertDialog : Dialog
     {
-        public const int ButtonPositive = -1;
-        public const int ButtonNegative = -2;
-        public const int ButtonNeutral = -3;
-
         protected AlertDialog(Context context) : base(context)
         {
         }
@@ -224,27 +214,26 @@ namespace Android.App
 
         public string Message { get; private set; }
 
-        public Dictionary<string, (int Which, EventHandler<DialogClickEventArgs> Handler)> Buttons { get; } =
-            new Dictionary<string, (int Which, EventHandler<DialogClickEventArgs> Handler)>();
+        public Dictionary<string, EventHandler<DialogClickEventArgs>> Buttons { get; } = new Dictionary<string, EventHandler<DialogClickEventArgs>>();
 
         public void SetTitle(string title) => Title = title;
 
         public void SetMessage(string message) => Message = message;
 
-        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => Buttons[text] = (ButtonPositive, handler);
+        public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => Buttons[text] = handler;
 
-        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => Buttons[text] = (ButtonNegative, handler);
+        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => Buttons[text] = handler;
 
-        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => Buttons[text] = (ButtonNeutral, handler);
+        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => Buttons[text] = handler;
 
         /// <summary>
         /// What a tap on the button does: the dialog closes and the button's handler runs.
         /// </summary>
         public void Click(string text)
         {
-            var button = Buttons[text];
+            var handler = Buttons[text];
             Dismiss();
-            button.Handler?.Invoke(this, new DialogClickEventArgs(button.Which));
+            handler?.Invoke(this, new DialogClickEventArgs());
         }
 
         public class Builder

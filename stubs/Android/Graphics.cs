@@ -56,10 +56,7 @@ namespace Android.Graphics.Drawables
     {
         public ColorDrawable(Color color)
         {
-            Color = color;
         }
-
-        public Color Color { get; }
     }
 
     public class GradientDrawable : Drawable

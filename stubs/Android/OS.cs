@@ -27,13 +27,6 @@ namespace Android.OS
 
     public class Handler
     {
-        private readonly Looper looper = Looper.MyLooper();
-
-        public bool Post(Action action)
-        {
-            looper.Post(action);
-            return true;
-        }
     }
 
     /// <summary>

@@ -116,8 +116,6 @@ namespace Android.Views
 
         public int ChildCount => children.Count;
 
-        public View GetChildAt(int index) => children[index];
-
         public void AddView(View child)
         {
             children.Add(child);
@@ -251,7 +249,6 @@ namespace Android.Views
     public interface IMenuItem
     {
         int ItemId { get; }
-        bool HasSubMenu { get; }
         ISubMenu SubMenu { get; }
         bool IsVisible { get; }
         Java.Lang.ICharSequence TitleFormatted { get; }
@@ -271,8 +268,6 @@ namespace Android.Views
     internal sealed class MenuItem : IMenuItem
     {
         public int ItemId { get; set; }
-
-        public bool HasSubMenu => SubMenu != null;
 
         public ISubMenu SubMenu { get; set; }
 

@@ -196,10 +196,7 @@ namespace Android.Widget
 
             public LayoutParams(int column) : base(MatchParent, WrapContent)
             {
-                Column = column;
             }
-
-            public int Column { get; }
         }
     }
 
@@ -225,15 +222,12 @@ namespace Android.Widget
 
         public new class LayoutParams : MarginLayoutParams
         {
-            private readonly List<LayoutRules> rules = new List<LayoutRules>();
-
             public LayoutParams(int w, int h) : base(w, h)
             {
             }
 
             public void AddRule(LayoutRules verb)
             {
-                rules.Add(verb);
             }
         }
     }

@@ -36,7 +36,5 @@ namespace Com.Dorberel.Materialcalendarview
         public override bool Equals(object obj) => Equals(obj as CalendarDay);
 
         public override int GetHashCode() => date.GetHashCode();
-
-        public override string ToString() => date.ToString("yyyy-MM-dd");
     }
 }

@@ -7,8 +7,7 @@ using Android.Widget;
 namespace Com.Dorberel.Materialcalendarview
 {
     /// <summary>
-    /// One day of the month shown; its text is the day number, a tap on it is its Click, and it is
-    /// checked while its day is selected.
+    /// One day of the month shown; its text is the day number and a tap on it is its Click.
     /// </summary>
     public class DayView : TextView
     {
@@ -19,8 +18,6 @@ namespace Com.Dorberel.Materialcalendarview
         }
 
         public CalendarDay Day { get; }
-
-        public bool Checked { get; internal set; }
     }
 
     /// <summary>

@@ -79,7 +79,6 @@ namespace Com.Dorberel.Materialcalendarview
                 AddView(view);
                 decorators.ForEach(decorator => Decorate(view, decorator));
             }
-            ShowSelection();
         }
 
         /// <summary>
@@ -100,7 +99,6 @@ namespace Com.Dorberel.Materialcalendarview
             {
                 this.selected.Add(day);
             }
-            ShowSelection();
         }
 
         /// <summary>
@@ -140,16 +138,7 @@ namespace Com.Dorberel.Materialcalendarview
                 selected.Add(day);
                 rangeStart = selectionMode == SelectionModeRange ? day : null;
             }
-            ShowSelection();
             DateChanged?.Invoke(this, new DateSelectedEventArgs(this, day, true));
-        }
-
-        private void ShowSelection()
-        {
-            foreach (var view in Children.OfType<DayView>())
-            {
-                view.Checked = selected.Contains(view.Day);
-            }
         }
 
         /// <summary>
