@@ -48,8 +48,20 @@ namespace Device
         {
             var parts = command.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             var argument = parts.Length > 1 ? string.Join(" ", parts.Skip(1)) : string.Empty;
-            string error = null;
-            looper.Post(() => error = Run(parts[0], argument, parts));
+            var unreadable = parts[0] switch
+            {
+                "type" => parts.Length < 2,
+                "pick" => parts.Length < 3,
+                "swipe" => !int.TryParse(argument, out _),
+                "day" or "date" => !DateTime.TryParseExact(argument, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _),
+                "time" => !TimeSpan.TryParseExact(argument, "hh\\:mm", CultureInfo.InvariantCulture, out _),
+                _ => false,
+            };
+            string error = unreadable ? "cannot read: " + command : null;
+            if (!unreadable)
+            {
+                looper.Post(() => error = Run(parts[0], argument, parts));
+            }
             var screen = Settle();
             return error == null ? screen : "!! " + error + Environment.NewLine + screen;
         }
