@@ -193,6 +193,7 @@ namespace Reservation.Droid
             {
                 if (selectedCourseId == 0)
                 {
+                    currentposition = _courses.IndexOf(_courses.FirstOrDefault(p => p.Id == PCL.Models.DataModel.SelectedCourseId));
                     request.CourseId = PCL.Models.DataModel.SelectedCourseId;
                     request.ScheduledProductId = PCL.Models.DataModel.ScheduledProductId;
                 }

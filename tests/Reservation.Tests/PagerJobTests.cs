@@ -66,7 +66,7 @@ namespace Reservation.Tests
         public void The_event_list_steps_through_the_ranges_courses_and_opens_an_event()
         {
             SignedIn();
-            var events = Do("swipe 1", $"day {Day(1)}", $"day {Day(3)}", "tap buttonShowCourses", "back", "tap Pilates");
+            var events = Do("swipe 1", $"day {Day(1)}", $"day {Day(3)}", "tap buttonShowCourses", "tap Pilates");
             Assert.Contains("TextView#3 TextView", events);
             Assert.Contains("Teilnehmer:3/8", events);
 
