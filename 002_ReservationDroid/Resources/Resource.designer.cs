@@ -109,7 +109,6 @@ namespace Reservation.Droid
             public const int success = 0x7f06001d;
             public const int success_created = 0x7f06001e;
             public const int error_app = 0x7f06001f;
-            public const int error_login_unknown = 0x7f060020;
             public const int error_no_app_created = 0x7f060021;
             public const int error_no_app_title = 0x7f060022;
             public const int error_no_app_start_date = 0x7f060023;

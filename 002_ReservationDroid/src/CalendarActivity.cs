@@ -190,13 +190,13 @@ namespace Reservation.Droid
 				ShowHideAddAppointment(false);
 				ShowHideCalendar(true);
 			}
-			else if (!response.Ok && string.IsNullOrWhiteSpace(response.UserMessage))
+			else if (response == null || (!response.Ok && string.IsNullOrWhiteSpace(response.UserMessage)))
 			{
 				Alert(Resources.GetString(Resource.String.success), Resources.GetString(Resource.String.error_no_app_created), "OK");
 			}
 			else
 			{
-				Alert(Resources.GetString(Resource.String.success), Resources.GetString(Resource.String.error_app) + ":\n\n" + Resources.GetText(Resource.String.error_login_unknown), "OK");
+				Alert(Resources.GetString(Resource.String.success), Resources.GetString(Resource.String.error_app) + ":\n\n" + response.UserMessage, "OK");
 			}
 		}
 
@@ -411,7 +411,7 @@ namespace Reservation.Droid
 			};
 		}
 
-		private void HightlightDatesInCalendar(CalendarDay calendarDay = null)
+		private async void HightlightDatesInCalendar(CalendarDay calendarDay = null)
 		{
 			try
 			{
@@ -419,7 +419,7 @@ namespace Reservation.Droid
 				// switching to range selection, which lets the user pick a span of days for the
 				// courses button.
 				_calendar.SelectionMode = MaterialCalendarView.SelectionModeSingle;
-				var list = GetCoursesForCurrentMonth();
+				var list = await GetCoursesForCurrentMonth();
 
 				foreach (var item in list)
 				{
@@ -522,7 +522,7 @@ namespace Reservation.Droid
 			return minDateTime;
 		}
 
-		private List<CourseModel> GetCoursesForCurrentMonth(CalendarDay calendarDay = null)
+		private async Task<List<CourseModel>> GetCoursesForCurrentMonth(CalendarDay calendarDay = null)
 		{
 			var cDay = calendarDay != null ? calendarDay : _calendar.SelectedDate;
 
@@ -534,14 +534,14 @@ namespace Reservation.Droid
 			// fetched.
 			DateTime lastDayOfMonth = firstDayOfMonth.AddMonths(2).AddDays(-1);
 
-			// The fetch runs on a worker thread and is waited on with Result, so the calling UI
-			// thread stays blocked until GetCourses returns.
-			IEnumerable<CourseModel> courses = Task.Run(async () =>
+			// The fetch runs on a worker thread and is awaited, so the UI thread is free until
+			// GetCourses returns.
+			IEnumerable<CourseModel> courses = (await Task.Run(async () =>
 			{
 				CoursesResponse response = await DataServiceHelper.GetCourses(firstDayOfMonth, lastDayOfMonth);
 
 				return response;
-			}).Result.Courses;
+			})).Courses;
 
 			return courses.ToList();
 		}

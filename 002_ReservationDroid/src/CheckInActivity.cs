@@ -135,12 +135,11 @@ namespace Reservation.Droid
             _createParticipantPopUp.ContentView = _assignParticipantScrollView;
             _createParticipantPopUp.Width = ViewGroup.LayoutParams.WrapContent;
             _createParticipantPopUp.Height = ViewGroup.LayoutParams.WrapContent;
-            _createParticipantPopUp.ShowAsDropDown(_assignParticipantScrollView);
         }
 
         /// <summary>
-        /// Builds the create-participant form into the shared popup layout. Save and Cancel both
-        /// clear that layout, so repeated opens do not stack forms.
+        /// Builds the create-participant form into the shared popup layout, which is cleared first,
+        /// so repeated opens do not stack forms, however the popup was dismissed.
         /// </summary>
         private void PrepareCreateparticipantPopUp(ScheduledProductEventInfoModel course)
         {
@@ -226,6 +225,7 @@ namespace Reservation.Droid
             note.Text = "";
             assignRowAddInfoBox.AddView(note);
 
+            _createParticipantPopUplayout.RemoveAllViews();
             _createParticipantPopUplayout.AddView(_titleAssignLayout);
             _createParticipantPopUplayout.AddView(rowNameLabel);
             _createParticipantPopUplayout.AddView(assignRowNameBox);
@@ -306,7 +306,7 @@ namespace Reservation.Droid
                 }
                 else
                 {
-                    this.Alert(this.Resources.GetText(Resource.String.onlyregisteredcoursesareavailable), this.Resources.GetText(Resource.String.name), "OK");
+                    this.Alert(this.Resources.GetText(Resource.String.notenterfollowing), this.Resources.GetText(Resource.String.name), "OK");
                 }
             };
             var btnCancel = new Button(Activity);
@@ -389,7 +389,7 @@ namespace Reservation.Droid
             request.ScheduledProductId = DataModel.ScheduledProductId;
             _response = await DataServiceHelper.GetListOfCourseEvents(request);
 
-            if (_response.Ok)
+            if (_response != null && _response.Ok)
             {
                 _events = new List<ScheduledProductEventInfoModel>();
                 _events = _response.CourseToScheduledProduct.EventsInfos.ToList();
@@ -462,7 +462,7 @@ namespace Reservation.Droid
                     textView.SetTextColor(Color.ParseColor(SelectedItemColor));
                     return true;
                 }
-                else if (!checkinResponse.Ok && string.IsNullOrWhiteSpace(checkinResponse.UserMessage))
+                else if (checkinResponse == null || (!checkinResponse.Ok && string.IsNullOrWhiteSpace(checkinResponse.UserMessage)))
                 {
                     this.Alert(this.Resources.GetText(Resource.String.checkincomplete), this.Resources.GetText(Resource.String.error), "OK");
                 }
@@ -508,7 +508,7 @@ namespace Reservation.Droid
                     textView.SetTextColor(Color.ParseColor(SelectedItemColor));
                     return true;
                 }
-                else if (!absentResponse.Ok && string.IsNullOrWhiteSpace(absentResponse.UserMessage))
+                else if (absentResponse == null || (!absentResponse.Ok && string.IsNullOrWhiteSpace(absentResponse.UserMessage)))
                 {
                     this.Alert(this.Resources.GetText(Resource.String.markasabsent), this.Resources.GetText(Resource.String.error), "OK");
                 }
@@ -555,9 +555,8 @@ namespace Reservation.Droid
         }
 
         /// <summary>
-        /// Fetches the participant's details and appends them, with a note editor and buttons, into
-        /// the shared popUplayout. Both buttons remove these views before dismissing, so the next
-        /// call starts from an empty layout.
+        /// Fetches the participant's details and puts them, with a note editor and buttons, into
+        /// the shared popUplayout, which is cleared first, so the popup never shows two forms.
         /// </summary>
         private async void ShowParticipantInfoPopUp(ScheduledProductEventModel course, PersonModel participant)
         {
@@ -640,6 +639,7 @@ namespace Reservation.Droid
             note.Text = participantResponse.ParticipatedNote == null? "" : participantResponse.ParticipatedNote;
             participantNoteRow.AddView(note);
 
+            popUplayout.RemoveAllViews();
             popUplayout.AddView(_titlePopUpLayout);
             popUplayout.AddView(nameLayout);
             popUplayout.AddView(LastNameRow);
@@ -720,7 +720,7 @@ namespace Reservation.Droid
                 SystemUri = DataServiceHelper.SystemUri,
             };
             BaseResponse response = await DataServiceHelper.ParticipantNoteRequestAsync(request);
-            return response.Ok;
+            return response != null && response.Ok;
         }
 
         /// <summary>
@@ -825,7 +825,8 @@ namespace Reservation.Droid
         /// <summary>
         /// Rebuilds the title and participant rows for one event. selectedEventId is passed as the
         /// request's ScheduledProductId, and selectedProductEventId as its ScheduledProductEventId.
-        /// When the first argument is 0, the IDs stored in DataModel are used instead.
+        /// When the first argument is 0, the IDs stored in DataModel are used instead, and the
+        /// position of the previous and next arrows moves to that event.
         /// </summary>
         public async Task<bool> UpdatePage(long selectedEventId = 0, long selectedProductEventId = 0)
         {
@@ -851,6 +852,8 @@ namespace Reservation.Droid
             {
                 if (selectedEventId == 0)
                 {
+                    currentposition = _events.IndexOf(_events.FirstOrDefault(p => p.ScheduledProductEventId == DataModel.ScheduledProductEventId));
+                    currentposition = currentposition != -1 ? currentposition : 0;
                     request.ScheduledProductId = DataModel.ScheduledProductId;
                     request.ScheduledProductEventId = DataModel.ScheduledProductEventId;
                     request.CourseId = DataModel.SelectedCourseId;
@@ -911,28 +914,30 @@ namespace Reservation.Droid
                             checkin.Text = Resources.GetText(Resource.String.checkin);
                             checkin.LayoutParameters = new TableRow.LayoutParams((int)numTableLayoutWeights.one);
                             checkin.SetTextColor(Color.Gray);
-                            // Check-in is sent to the backend first. The absent label is then
-                            // reset to its normal look; with IsSelected false, Absent makes no
-                            // request. The two labels therefore act as a pair where only one is
-                            // highlighted.
+                            // Check-in is sent to the backend first. Once it is recorded, the
+                            // absent label is reset to its normal look; with IsSelected false,
+                            // Absent makes no request. The two labels therefore act as a pair where
+                            // only one is highlighted.
                             checkin.Click += async (sender, e) =>
                             {
-                                await Checkin(response.CourseToScheduledProductEvent, participant, checkin, true);
-                                await Absent(response.CourseToScheduledProductEvent, participant, absent, false);
+                                if (await Checkin(response.CourseToScheduledProductEvent, participant, checkin, true))
+                                {
+                                    await Absent(response.CourseToScheduledProductEvent, participant, absent, false);
+                                }
                             };
 
                             absent.Text = Resources.GetText(Resource.String.markasabsent);
                             absent.LayoutParameters = new TableRow.LayoutParams((int)numTableLayoutWeights.two);
                             absent.SetPadding(25, 0, 0, 0);
                             absent.SetTextColor(Color.Gray);
-                            // This mirrors the check-in handler. Absent is sent first, and then
-                            // the check-in label is reset without a request.
+                            // This mirrors the check-in handler. Absent is sent first, and once it
+                            // is recorded the check-in label is reset without a request.
                             absent.Click += async (sender, e) =>
                             {
-                                await Absent(response.CourseToScheduledProductEvent, participant, absent, true);
-
-                                await Checkin(response.CourseToScheduledProductEvent, participant, checkin, false);
-
+                                if (await Absent(response.CourseToScheduledProductEvent, participant, absent, true))
+                                {
+                                    await Checkin(response.CourseToScheduledProductEvent, participant, checkin, false);
+                                }
                             };
                             // A null Participated value leaves both labels unhighlighted, meaning
                             // no attendance has been recorded. True highlights check-in and false
@@ -960,11 +965,13 @@ namespace Reservation.Droid
                             removeLink.Click += (sender, e) =>
                             {
                                 // The selected participant is stored in shared DataServiceHelper
-                                // fields, because the dialog button handlers receive no
-                                // participant argument. Those handlers read the values back from
-                                // these fields.
+                                // fields, and the event shown in DataModel, because the dialog
+                                // button handlers receive no participant argument. Those handlers
+                                // read the values back from these fields.
                                 DataServiceHelper.ParticipantId = participant.Id;
                                 DataServiceHelper.ScheduledProductEventParticipantId = participant.ScheduledProductEventParticipantId;
+                                DataModel.ScheduledProductId = response.CourseToScheduledProductEvent.CommonInfo.ScheduledProductId;
+                                DataModel.ScheduledProductEventId = response.CourseToScheduledProductEvent.CommonInfo.ScheduledProductEventId;
                                 builder = GetAlertDialog();
                                 builder.Show();
                             };
@@ -1079,8 +1086,8 @@ namespace Reservation.Droid
 
         /// <summary>
         /// Removes the stored participant from the event. The call is blocked on until it finishes,
-        /// and the page is then reloaded with DataModel's IDs. The success toast is shown whatever
-        /// the response says.
+        /// and the page is then reloaded with DataModel's IDs, which the remove link set to the
+        /// event shown. The success toast is shown only when the backend removed the participant.
         /// </summary>
         private void RemoveFromEventHandler(object sender, DialogClickEventArgs e)
         {
@@ -1097,14 +1104,14 @@ namespace Reservation.Droid
                 ScheduledProductId = DataModel.ScheduledProductId,
                 ScheduledProductEventParticipantId = DataServiceHelper.ScheduledProductEventParticipantId
             };
-            Task task = Task.Run(async () =>
+            var task = Task.Run(async () =>
              {
                  var responce = await RemoveParticipantFromEvent(removeObj);
                  return responce;
              });
             task.Wait();
             UpdatePage();
-            this.ShowAlertDialog(Resources.GetText(Resource.String.succesfullydelete));
+            this.ShowAlertDialog(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
         }
 
         /// <summary>
@@ -1125,14 +1132,14 @@ namespace Reservation.Droid
                 ParticipantId = DataServiceHelper.ParticipantId,
                 ScheduledProductId = DataModel.ScheduledProductId
             };
-            Task task = Task.Run(async () =>
+            var task = Task.Run(async () =>
             {
                 var responce = await RemoveParticipantFromCourse(removeObj);
                 return responce;
             });
             task.Wait();
             UpdatePage();
-            this.ShowAlertDialog(Resources.GetText(Resource.String.succesfullydelete));
+            this.ShowAlertDialog(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
         }
 
         private async Task<BaseResponse> RemoveParticipantFromCourse(RemoveParticipantFromProductRequest removeParticipant)

@@ -317,10 +317,10 @@ namespace Reservation.Droid
                     this._coursesTable.RemoveView(linksView);
                     return true;
                 }
-                else if (!response.Ok && string.IsNullOrWhiteSpace(response.UserMessage))
+                else if (response == null || (!response.Ok && string.IsNullOrWhiteSpace(response.UserMessage)))
                 {
-                    // This branch dereferences response, so it is reached with a non-null response
-                    // only if the first check failed because Ok was false.
+                    // No answer, or a refusal without a message for the user, gets the general
+                    // text.
                     Alert($"{Resources.GetText(Resource.String.CancelCourse)}", $"{Resources.GetText(Resource.String.CancelCourseSuccess)}", "OK");
                 }
                 else
@@ -422,13 +422,9 @@ namespace Reservation.Droid
         public void InitValues()
         {
             this.UpdateDates();
-            // The load runs on a pool thread without being awaited; UpdateCourses touches views
-            // and shows a dialog, so any exception it throws there is lost.
-            Task.Run(async () =>
-            {
-                var result = await this.UpdateCourses();
-                return result;
-            }).ConfigureAwait(false);
+            // The load is not awaited. It stays on the UI thread, since UpdateCourses touches
+            // views and shows a dialog.
+            this.UpdateCourses();
         }
 
         public void Map()

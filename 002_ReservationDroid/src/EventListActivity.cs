@@ -71,23 +71,19 @@ namespace Reservation.Droid
             _progressBar.Visibility = ViewStates.Visible;
             _courses = new List<PCL.Models.CourseModel>();
 
-            Task<bool> f = Task.Run(async () =>
-            {
-                bool b = await LoadCourses();
-                return b;
-            });
+            // The views are looked up before the courses load, as the pager may ask for the list
+            // while the load is under way.
+            _mainLayout = _view.FindViewById<LinearLayout>(Resource.Id.eventListMainLayout);
+            _eventsList = _view.FindViewById<TableLayout>(Resource.Id.eventsList);
+            _titleLabel = _view.FindViewById<TextView>(Resource.Id.titleLabel);
 
             //LOAD COURSES
-            bool result = f.Result;
+            bool result = await LoadCourses();
             if (result && _courses.Count != 0 && PCL.Models.DataModel.ScheduledProductId != 0)
             {
                 currentposition = _courses.IndexOf(_courses.FirstOrDefault(p => p.Id == PCL.Models.DataModel.SelectedCourseId));
             }
             //LOAD COURSES
-
-            _mainLayout = _view.FindViewById<LinearLayout>(Resource.Id.eventListMainLayout);
-            _eventsList = _view.FindViewById<TableLayout>(Resource.Id.eventsList);
-            _titleLabel = _view.FindViewById<TextView>(Resource.Id.titleLabel);
 
             _nextCourseBtn.Click += async (object sender, System.EventArgs e) =>
             {
@@ -110,7 +106,7 @@ namespace Reservation.Droid
 
             _prevCourseBtn.Click += async (object sender, System.EventArgs e) =>
             {
-                if (currentposition == 0)
+                if (currentposition <= 0)
                 {
                     currentposition = _courses.Count - 1;
                 }
@@ -298,8 +294,12 @@ namespace Reservation.Droid
             {
                 ChangeNavButtonsVisibility(false);
             }
+            else
+            {
+                ChangeNavButtonsVisibility(true);
+            }
 
-            return response.Ok;
+            return response != null && response.Ok;
         }
 
         private void ChangeNavButtonsVisibility(bool IsVisible)

@@ -126,13 +126,12 @@ namespace Reservation.Droid
 
         private void Logout()
         {
-            DataServiceHelper.IsLogin = false;
-
             AlertDialog.Builder alert = new AlertDialog.Builder(this);
 
             alert.SetTitle(this.Resources.GetText(Resource.String.logout)).SetMessage(this.Resources.GetText(Resource.String.logout_message));
             alert.SetPositiveButton("Ja", (senderAlert, args) =>
             {
+                DataServiceHelper.IsLogin = false;
                 DataServiceHelper.UserName = string.Empty;
                 DataServiceHelper.Password = string.Empty;
                 DataServiceHelper.Token = string.Empty;

@@ -245,7 +245,7 @@ namespace Reservation.Droid
                         }
                         else
                         {
-                            _overviewTodayValue.Text = string.Format("{0} {1}", itemsCount, Resources.GetText(Resource.String.mobile_valid_one));
+                            _overviewTodayValue.Text = string.Format("{0} {1}", itemsCount, Resources.GetText(Resource.String.DisplayMultiCourse));
 
                         }
 

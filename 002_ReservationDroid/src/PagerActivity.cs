@@ -150,7 +150,7 @@ namespace Reservation.Droid
                     else if (e.Position == 4)
                     {
                         // Check-in is reachable only when armed. It is disarmed after one opening,
-                        // otherwise the pager steps back one page.
+                        // otherwise the pager steps back one page, as coming from check-in.
                         if (CheckInFragment.CanOpen)
                         {
                             await CheckInFragment.UpdatePage();
@@ -160,6 +160,7 @@ namespace Reservation.Droid
                         }
                         else
                         {
+                            CurrentPosition = e.Position;
                             Pager.CurrentItem = Pager.CurrentItem > 0 ? Pager.CurrentItem - 1 : 0;
                         }
                     }

@@ -73,6 +73,11 @@ namespace Reservation.Droid
 
             btnSave.Click += (o, e) =>
             {
+                // With no resources the spinner has nothing selected, and there is nothing to save.
+                if (dynamicSpinner.SelectedItem == null)
+                {
+                    return;
+                }
                 this.progressBar.Visibility = ViewStates.Visible;
                 string selectedName = dynamicSpinner.SelectedItem.ToString();
                 // FirstOrDefault returns null when no name matches, and reading ResourceId then
@@ -98,8 +103,8 @@ namespace Reservation.Droid
         }
 
         /// <summary>
-        /// Returns null when the list is empty or missing. With UserResourceId 0 the first resource
-        /// is shown; an id that matches nothing throws on ResourceName.
+        /// Returns null when the list is empty or missing, or when UserResourceId matches none of
+        /// it. With UserResourceId 0 the first resource is shown.
         /// </summary>
         private string CurrentSelectedResoursce()
         {
@@ -110,7 +115,7 @@ namespace Reservation.Droid
                 { 
                     return DataServiceHelper.Resources.FirstOrDefault().ResourceName;
                 }
-                var res = DataServiceHelper.Resources.FirstOrDefault(p => p.ResourceId == DataServiceHelper.UserResourceId).ResourceName;
+                var res = DataServiceHelper.Resources.FirstOrDefault(p => p.ResourceId == DataServiceHelper.UserResourceId)?.ResourceName;
                 return res;
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
@@ -24,7 +25,10 @@ namespace Reservation.Tests
     {
         const string Crash = "Crash during connect to service";
 
-        async Task<IAsyncDisposable> Serve(int status, string body)
+        /// <summary>
+        /// A server answering every call with the status and body, which the settings then point at.
+        /// </summary>
+        internal static async Task<IAsyncDisposable> Serve(int status, string body, string token)
         {
             var builder = WebApplication.CreateBuilder();
             builder.WebHost.UseUrls("http://127.0.0.1:0");
@@ -36,7 +40,7 @@ namespace Reservation.Tests
                 await context.Response.WriteAsync(body);
             });
             await app.StartAsync();
-            CoreTests.UseSettings(app.Urls.First(), Token);
+            CoreTests.UseSettings(app.Urls.First(), token);
             return app;
         }
 
@@ -50,7 +54,7 @@ namespace Reservation.Tests
         [Fact]
         public async Task An_empty_body_gives_null_answers_except_where_the_core_throws()
         {
-            await using var server = await Serve(200, "");
+            await using var server = await Serve(200, "", Token);
 
             var courses = await DataServiceHelper.GetTodayBookedCourses(DateTime.Now.AddDays(4));
             var events = await DataServiceHelper.GetListOfCourseEvents(Session(new GetScheduledProductEventsInfoRequest { ScheduledProductId = 1 }));
@@ -66,16 +70,18 @@ namespace Reservation.Tests
         }
 
         [Fact]
-        public async Task A_non_success_status_fails_form_calls_but_json_calls_read_the_body()
+        public async Task A_non_success_status_fails_form_and_json_calls_whatever_the_body()
         {
-            await using var server = await Serve(500, "{\"Ok\":true,\"Message\":\"error page\"}");
+            await using var server = await Serve(500, "{\"Ok\":true,\"Message\":\"error page\"}", Token);
 
             var courses = await DataServiceHelper.GetCourses(Day(0), Day(3));
             var removed = await DataServiceHelper.RemoveParticipantFromEvent(Session(new RemoveParticipantFromProductEventRequest()));
+            var assign = await Assert.ThrowsAsync<Exception>(() => DataServiceHelper.AssignParticipant(NewParticipant()));
             var login = await DataServiceHelper.Login(User, Password);
 
             Assert.Equal((false, Crash), (courses.Ok, courses.Message));
-            Assert.Equal((true, "error page"), (removed.Ok, removed.Message));
+            Assert.Null(removed);
+            Assert.IsType<HttpRequestException>(assign.InnerException);
             Assert.Null(login);
         }
 

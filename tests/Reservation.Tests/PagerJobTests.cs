@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Reservation.Tests
@@ -15,7 +16,7 @@ namespace Reservation.Tests
         public void The_overview_counts_the_booked_courses_and_opens_check_in_or_the_event_list()
         {
             var overview = SignedIn();
-            Assert.Contains("overviewTodayValue TextView \"4 Kurs(e)\"", overview);
+            Assert.Contains("overviewTodayValue TextView \"4 Kurse\"", overview);
             Assert.Contains("overviewDurationValue TextView \"3 stunde(s) 15 Minute(n) gebucht\"", overview);
 
             Assert.Contains("-- toast: Zu diesem Kurs gibt es keine Veranstaltungen.", Do("tap Team meeting"));
@@ -69,12 +70,17 @@ namespace Reservation.Tests
             var events = Do("swipe 1", $"day {Day(1)}", $"day {Day(3)}", "tap buttonShowCourses", "tap Pilates");
             Assert.Contains("TextView#3 TextView", events);
             Assert.Contains("Teilnehmer:3/8", events);
+            Assert.Contains("pager1 ViewPager page 3 of 0-4", Do("swipe 4"));
 
             Assert.Contains("titleLabel TextView \"Yoga for beginners | Max. Teilnehmer:(10) / Status:Planned\"", Do("tap nextCourseBtn"));
             Assert.Contains("titleLabel TextView \"Pilates", Do("tap prevCourseBtn"));
-            var checkIn = Do("tap Teilnehmer:3/8");
+            var second = DateTime.Today.AddDays(3).AddHours(18).ToUniversalTime();
+            var checkIn = Do("tap " + second.ToString("dd/MM/yyyy"));
             Assert.Contains("pager1 ViewPager page 4 of 0-4", checkIn);
             Assert.Contains("\"Paul Wagner\"", checkIn);
+            var added = Do("tap createParticipant", "type EditText#1 Mia", "type EditText#2 Neumann", "tap Speichern");
+            Assert.Contains("titleLabel TextView \"Pilates | " + second, added);
+            Assert.Contains("\"Mia Neumann\"", added);
         }
 
         [Fact]
@@ -94,25 +100,76 @@ namespace Reservation.Tests
             var saved = Do("type EditText#1 Bring a mat", "tap Speichern");
             Assert.Contains("-- toast: Die Notiz wurde gespeichert.", saved);
             Assert.Contains("TextView#5 TextView \"Teilnehmer\" #ff6600", saved);
+            Assert.Contains("pager1 ViewPager page 0 of 0-4", Do("back"));
         }
 
         [Fact]
         public void Check_in_adds_and_removes_participants_and_steps_through_the_events()
         {
             SignedIn();
-            Do("tap RobotoButton#1", "tap createParticipant");
+            Do("tap RobotoButton#1", "tap createParticipant", "back");
+            Assert.DoesNotContain("EditText#7", Do("tap createParticipant"));
             Assert.Contains("Bitte Vor- und Nachnamen eingeben.", Do("tap Speichern"));
             var added = Do("button OK", "type EditText#1 Mia", "type EditText#2 Neumann", "tap Speichern");
             Assert.Contains("TextView#17 TextView \"Mia Neumann\"", added);
 
             Assert.DoesNotContain("Mia Neumann", Do("tap TextView#21", "button Aus der Veranstaltung"));
-            Do("tap TextView#16", "button Aus dem Kurs");
-            var next = Do("tap nextCourse");
-            Assert.DoesNotContain("Lena Fischer", next);
-            Assert.Contains("Jonas Weber", next);
+            Do("tap nextCourse");
+            var removed = Do("tap TextView#16", "button Aus dem Kurs");
+            Assert.Contains("titleLabel TextView \"Yoga for beginners | " + DateTime.Today.AddDays(2).AddHours(12).ToUniversalTime(), removed);
+            Assert.DoesNotContain("Lena Fischer", removed);
+            Assert.Contains("Jonas Weber", removed);
 
             var first = DateTime.Today.AddDays(-7).AddHours(12).ToUniversalTime();
             Assert.Contains("titleLabel TextView \"Yoga for beginners | " + first, Do("tap prevCourse", "tap prevCourse"));
+        }
+
+        [Fact]
+        public async Task A_course_whose_events_the_backend_refuses_opens_the_event_list()
+        {
+            SignedIn();
+            await using var server = await ErrorPathTests.Serve(200, "{\"Ok\":false,\"Message\":\"Refused\"}", Backend.Configuration["ConnectionToken"]);
+
+            Assert.Contains("pager1 ViewPager page 3 of 0-4", Do("tap Pilates"));
+        }
+
+        [Fact]
+        public async Task An_empty_answer_is_reported_by_check_in_absence_and_the_appointment()
+        {
+            SignedIn();
+            Do("tap RobotoButton#1");
+            await using var server = await ErrorPathTests.Serve(200, "", Backend.Configuration["ConnectionToken"]);
+
+            Assert.Contains("-- dialog: Einchecken - Fehler [OK]", Do("tap TextView#3"));
+            Assert.Contains("-- dialog: Abwesend - Fehler [OK]", Do("button OK", "tap TextView#4"));
+            Do("button OK", "swipe 1", "tap imageViewAddAppointment", "type editTextTextAppTitle Dentist");
+            Assert.Contains("-- dialog: Termin - Der Termin wurde nicht gespeichert. [OK]", Do("tap buttonAppointmentAdd"));
+            Assert.Contains("courseLabel TextView \"Keine Kurse\"", Do("button OK", "swipe 2"));
+        }
+    }
+
+    /// <summary>
+    /// The overview on a phone far east of UTC, where a course's local day is not its UTC day.
+    /// </summary>
+    public class FarEastPagerJobTests : DeviceTest, IDisposable
+    {
+        readonly string zone = Environment.GetEnvironmentVariable("TZ");
+
+        public FarEastPagerJobTests() => UseZone("Etc/GMT-14");
+
+        public void Dispose() => UseZone(zone);
+
+        static void UseZone(string zone)
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
+
+        [Fact]
+        public void Todays_course_opens_check_in()
+        {
+            SignedIn();
+            Assert.Contains("pager1 ViewPager page 4 of 0-4", Do("tap RobotoButton#1"));
         }
     }
 }

@@ -1,3 +1,4 @@
+using Android.Content;
 using Xunit;
 
 namespace Reservation.Tests
@@ -42,10 +43,15 @@ namespace Reservation.Tests
 
             var pager = Do("pick DynamicSpinner Fitness Room", "tap resourseBtnSave");
             Assert.Contains("pager1 ViewPager page 0 of 0-4", pager);
-            Assert.Contains("overviewTodayValue TextView \"2 Kurs(e)\"", pager);
+            Assert.Contains("overviewTodayValue TextView \"2 Kurse\"", pager);
             Assert.Contains("currentSelecetdTxt TextView \": Fitness Room\"", Do("menu Ressource wechseln"));
             Assert.StartsWith("== PagerActivity", Do("tap selResOkButton"));
-            Assert.Contains("overviewTodayValue TextView \"2 Kurs(e)\"", Start());
+            Assert.Contains("overviewTodayValue TextView \"2 Kurse\"", Start());
+
+            // A stored resource that the account no longer has: the choice shows none as current.
+            Android.App.Application.Context.GetSharedPreferences("LocalStorage", FileCreationMode.Private).Edit().PutString("ResourseId", "7").Commit();
+            Start();
+            Assert.Contains("currentSelecetdTxt TextView \"\"", Do("menu Ressource wechseln"));
         }
 
         [Fact]
@@ -58,6 +64,8 @@ namespace Reservation.Tests
             Assert.StartsWith("== ResourcesActivity", Do("menu Ressource wechseln"));
             Do("back", "menu Abmelden");
             Assert.StartsWith("== PagerActivity", Do("button Nein"));
+            Assert.StartsWith("== ResourcesActivity", Do("menu Ressource wechseln"));
+            Do("back");
             Assert.StartsWith("== PagerActivity", Start());
             Assert.StartsWith("== LoginActivity", Do("menu Abmelden", "button Ja"));
             Assert.StartsWith("== MainActivity", Start());

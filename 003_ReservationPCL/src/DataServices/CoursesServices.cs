@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -20,7 +21,8 @@ namespace Reservation.PCL.DataServices
     public class CoursesServices : ICoursesService, IBaseDataService
     {
         /// <summary>
-        /// Dates go over the wire in this day-first, 24-hour pattern after conversion to UTC, e.g.
+        /// Dates go over the wire in this day-first, 24-hour pattern of the invariant culture,
+        /// whatever the device's, after conversion to UTC, e.g.
         /// 2:30 PM local in UTC+1 on 5 March 2024 becomes "05.03.2024 13:30:00". The server must
         /// parse the same pattern.
         /// </summary>
@@ -49,7 +51,7 @@ namespace Reservation.PCL.DataServices
                     new System.Collections.Generic.KeyValuePair<string, string>("Passwword", password),
                     new System.Collections.Generic.KeyValuePair<string, string>("UserResourceId", userResourceId.ToString()),
                     new System.Collections.Generic.KeyValuePair<string, string>("ClientId", clientId.ToString()),
-                    new System.Collections.Generic.KeyValuePair<string, string>("Date", date.ToUniversalTime().ToString(DATETIMEFORMAT)),
+                    new System.Collections.Generic.KeyValuePair<string, string>("Date", date.ToUniversalTime().ToString(DATETIMEFORMAT, CultureInfo.InvariantCulture)),
                     new System.Collections.Generic.KeyValuePair<string, string>("SystemUri", systemUri.ToString())
                 };
 
@@ -302,7 +304,7 @@ namespace Reservation.PCL.DataServices
 
         /// <summary>
         /// Sends the request as a JSON body, unlike the form-encoded calls above. No timeout is
-        /// set, so the HttpClient default applies.
+        /// set, so the HttpClient default applies. An error status throws, as above.
         /// </summary>
         public async Task<BaseResponse> AssignParticipantRequest(AssignParticipantToScheduledProduct assignParticipant)
         {
@@ -313,9 +315,8 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(assignParticipant).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    // Calling .Result blocks the calling thread until the response arrives, and no
-                    // status check is made, so an error body is parsed like a success.
-                    var json = await client.PostAsync(url, httpContent).Result.Content.ReadAsStringAsync();
+                    // The response is awaited, and an error status throws like a failed call.
+                    var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     // An empty body becomes an exception, which the catch wraps. This method never
                     // returns null for an empty body.
@@ -352,8 +353,8 @@ namespace Reservation.PCL.DataServices
                     new System.Collections.Generic.KeyValuePair<string, string>("Passwword", password),
                     new System.Collections.Generic.KeyValuePair<string, string>("UserResourceId", userResourceId.ToString()),
                     new System.Collections.Generic.KeyValuePair<string, string>("ClientId", clientId.ToString()),
-                    new System.Collections.Generic.KeyValuePair<string, string>("BeginDate", beginDate.ToUniversalTime().ToString(DATETIMEFORMAT)),
-                    new System.Collections.Generic.KeyValuePair<string, string>("EndDate", endDate.ToUniversalTime().ToString(DATETIMEFORMAT)),
+                    new System.Collections.Generic.KeyValuePair<string, string>("BeginDate", beginDate.ToUniversalTime().ToString(DATETIMEFORMAT, CultureInfo.InvariantCulture)),
+                    new System.Collections.Generic.KeyValuePair<string, string>("EndDate", endDate.ToUniversalTime().ToString(DATETIMEFORMAT, CultureInfo.InvariantCulture)),
                     new System.Collections.Generic.KeyValuePair<string, string>("SystemUri", systemUri.ToString())
                 });
 
@@ -396,8 +397,8 @@ namespace Reservation.PCL.DataServices
                     new System.Collections.Generic.KeyValuePair<string, string>("Title", title.ToString()),
                     new System.Collections.Generic.KeyValuePair<string, string>("ClientId", clientId.ToString()),
                     new System.Collections.Generic.KeyValuePair<string, string>("Description", description.ToString()),
-                    new System.Collections.Generic.KeyValuePair<string, string>("BeginDate", beginDate.ToUniversalTime().ToString(DATETIMEFORMAT)),
-                    new System.Collections.Generic.KeyValuePair<string, string>("EndDate", endDate.ToUniversalTime().ToString(DATETIMEFORMAT)),
+                    new System.Collections.Generic.KeyValuePair<string, string>("BeginDate", beginDate.ToUniversalTime().ToString(DATETIMEFORMAT, CultureInfo.InvariantCulture)),
+                    new System.Collections.Generic.KeyValuePair<string, string>("EndDate", endDate.ToUniversalTime().ToString(DATETIMEFORMAT, CultureInfo.InvariantCulture)),
                     new System.Collections.Generic.KeyValuePair<string, string>("SystemUri", systemUri.ToString())
                 });
 
@@ -422,7 +423,7 @@ namespace Reservation.PCL.DataServices
 
         /// <summary>
         /// Returns the participant only when the server reports Ok. A server-side refusal gives
-        /// null; a transport or parse failure, or an empty body, throws.
+        /// null; an error status, a transport or parse failure, or an empty body, throws.
         /// </summary>
         public async Task<ParticipantModel> GetParticipant(ScheduledProductEventParticipantModel participantModel)
         {
@@ -434,7 +435,7 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(participantModel).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    var json = await client.PostAsync(url, httpContent).Result.Content.ReadAsStringAsync();
+                    var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     if (string.IsNullOrEmpty(json)) throw new ArgumentNullException();
 
@@ -462,7 +463,7 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(noteRequest).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    var json = await client.PostAsync(url, httpContent).Result.Content.ReadAsStringAsync();
+                    var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     if (string.IsNullOrEmpty(json)) return null;
 
@@ -490,7 +491,7 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(eventsInfoRequest).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    var json = await client.PostAsync(url, httpContent).Result.Content.ReadAsStringAsync();
+                    var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     if (string.IsNullOrEmpty(json)) return null;
 
@@ -513,7 +514,7 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(removeParticipant).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    var json = await client.PostAsync(url, httpContent).Result.Content.ReadAsStringAsync();
+                    var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     if (string.IsNullOrEmpty(json)) return null;
 
@@ -547,7 +548,7 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(removeParticipant).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    var json = await client.PostAsync(url, httpContent).Result.Content.ReadAsStringAsync();
+                    var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     if (string.IsNullOrEmpty(json)) return null;
 
@@ -580,7 +581,7 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(eventInfoRequest).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    var json = await client.PostAsync(url, httpContent).Result.Content.ReadAsStringAsync();
+                    var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     if (string.IsNullOrEmpty(json)) return null;
 

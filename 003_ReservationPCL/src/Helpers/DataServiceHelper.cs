@@ -101,9 +101,8 @@ namespace Reservation.PCL.Helpers
 
                 var loginService = new LoginService();
                 loginResponse = await loginService.Login(token, userName, password, appVersion);
-                // Only a non-null response is stored; its Ok flag is not checked here, so the
-                // session is filled even when the service reports a failure.
-                if (loginResponse != null)
+                // Only an Ok response fills the session; a refused sign-in leaves it empty.
+                if (loginResponse != null && loginResponse.Ok)
                 {
                     Token = token;
                     UserName = userName;
@@ -385,7 +384,8 @@ namespace Reservation.PCL.Helpers
 
         /// <summary>
         /// Builds the request from the session fields and the currently selected course in
-        /// DataModel. Returns null when the service returns null or no event starts today.
+        /// DataModel. Returns null when the service returns null or refuses, or no event starts
+        /// today.
         /// </summary>
         public async static Task<ScheduledProductEventInfoModel> CheckIsTodayCoursesExist()
         {
@@ -407,16 +407,15 @@ namespace Reservation.PCL.Helpers
             // callers must marshal back before touching UI.
             var listOfCourseEvents = await GetListOfCourseEvents(request).ConfigureAwait(false);
 
-            if (listOfCourseEvents != null)
+            if (listOfCourseEvents != null && listOfCourseEvents.Ok)
             {
-                 // Compares the UTC start date with the local date today, so near midnight an
-                 // event can match the wrong day; e.g. 23:30 UTC on the 4th is already the 5th in
-                 // UTC+2. Throws if CourseToScheduledProduct or EventsInfos is null.
+                 // Compares the start in local time with the local date today; e.g. 23:30 UTC on
+                 // the 4th is an event of the 5th in UTC+2. A refused request finds no event.
                  result = listOfCourseEvents.CourseToScheduledProduct.EventsInfos
                          .FirstOrDefault(p =>
-                             p.StartDateTimeUtc.Year == DateTime.Now.Year &&
-                             p.StartDateTimeUtc.Month == DateTime.Now.Month &&
-                             p.StartDateTimeUtc.Day == DateTime.Now.Day);
+                             p.StartDateTimeUtc.ToLocalTime().Year == DateTime.Now.Year &&
+                             p.StartDateTimeUtc.ToLocalTime().Month == DateTime.Now.Month &&
+                             p.StartDateTimeUtc.ToLocalTime().Day == DateTime.Now.Day);
 
                 // Selection in DataModel changes only when an event is found, so later calls use
                 // the matched event and course.
