@@ -4,10 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using Microsoft.AspNetCore.Builder;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Http;
-using Microsoft.Extensions.Logging;
 using PCLAppConfig;
 using Reservation.PCL.Helpers;
 using Reservation.PCL.Models.Participant;
@@ -25,25 +21,6 @@ namespace Reservation.Tests
     {
         const string Crash = "Crash during connect to service";
 
-        /// <summary>
-        /// A server answering every call with the status and body, which the settings then point at.
-        /// </summary>
-        internal static async Task<IAsyncDisposable> Serve(int status, string body, string token)
-        {
-            var builder = WebApplication.CreateBuilder();
-            builder.WebHost.UseUrls("http://127.0.0.1:0");
-            builder.Logging.ClearProviders();
-            var app = builder.Build();
-            app.Run(async context =>
-            {
-                context.Response.StatusCode = status;
-                await context.Response.WriteAsync(body);
-            });
-            await app.StartAsync();
-            CoreTests.UseSettings(app.Urls.First(), token);
-            return app;
-        }
-
         static AssignParticipantToScheduledProduct NewParticipant() => Session(new AssignParticipantToScheduledProduct
         {
             ScheduledProductId = 1,
@@ -54,7 +31,7 @@ namespace Reservation.Tests
         [Fact]
         public async Task An_empty_body_gives_null_answers_except_where_the_core_throws()
         {
-            await using var server = await Serve(200, "", Token);
+            await using var server = await CoreTests.Serve(200, "", Token);
 
             var courses = await DataServiceHelper.GetTodayBookedCourses(DateTime.Now.AddDays(4));
             var events = await DataServiceHelper.GetListOfCourseEvents(Session(new GetScheduledProductEventsInfoRequest { ScheduledProductId = 1 }));
@@ -72,7 +49,7 @@ namespace Reservation.Tests
         [Fact]
         public async Task A_non_success_status_fails_form_and_json_calls_whatever_the_body()
         {
-            await using var server = await Serve(500, "{\"Ok\":true,\"Message\":\"error page\"}", Token);
+            await using var server = await CoreTests.Serve(500, "{\"Ok\":true,\"Message\":\"error page\"}", Token);
 
             var courses = await DataServiceHelper.GetCourses(Day(0), Day(3));
             var removed = await DataServiceHelper.RemoveParticipantFromEvent(Session(new RemoveParticipantFromProductEventRequest()));

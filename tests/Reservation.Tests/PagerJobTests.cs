@@ -128,7 +128,7 @@ namespace Reservation.Tests
         public async Task A_course_whose_events_the_backend_refuses_opens_the_event_list()
         {
             SignedIn();
-            await using var server = await ErrorPathTests.Serve(200, "{\"Ok\":false,\"Message\":\"Refused\"}", Backend.Configuration["ConnectionToken"]);
+            await using var server = await CoreTests.Serve(200, "{\"Ok\":false,\"Message\":\"Refused\"}", Backend.Configuration["ConnectionToken"]);
 
             Assert.Contains("pager1 ViewPager page 3 of 0-4", Do("tap Pilates"));
         }
@@ -138,7 +138,7 @@ namespace Reservation.Tests
         {
             SignedIn();
             Do("tap RobotoButton#1");
-            await using var server = await ErrorPathTests.Serve(200, "", Backend.Configuration["ConnectionToken"]);
+            await using var server = await CoreTests.Serve(200, "", Backend.Configuration["ConnectionToken"]);
 
             Assert.Contains("-- dialog: Einchecken - Fehler [OK]", Do("tap TextView#3"));
             Assert.Contains("-- dialog: Abwesend - Fehler [OK]", Do("button OK", "tap TextView#4"));

@@ -315,7 +315,6 @@ namespace Reservation.PCL.DataServices
                 var httpContent = new StringContent(JsonConvert.SerializeObject(assignParticipant).ToString(), Encoding.UTF8, "application/json");
                 try
                 {
-                    // The response is awaited, and an error status throws like a failed call.
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
 
                     // An empty body becomes an exception, which the catch wraps. This method never
