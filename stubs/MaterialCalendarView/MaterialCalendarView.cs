@@ -1,6 +1,6 @@
 // Stands in for the Java calendar library behind the binding, which cannot be had here: the
 // calendar view, a month of day views that can be tapped, with single or range selection and
-// decorators. The binding's own part of this partial class is in 001's src.
+// decorators. The binding's own part of this partial class is in Com.Dorberel.Materialcalendarview.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -142,7 +142,7 @@ namespace Com.Dorberel.Materialcalendarview
         }
 
         /// <summary>
-        /// Builds the calendar's state; only its binding part (in 001's src) is there, and it needs
+        /// Builds the calendar's state; only its binding part (in Com.Dorberel.Materialcalendarview) is there, and it needs
         /// the Java VM.
         /// </summary>
         [Register("com/dorberel/materialcalendarview/MaterialCalendarView$StateBuilder", DoNotGenerateAcw = true)]

@@ -19,7 +19,7 @@ namespace ReservationService
 {
     /// <summary>
     /// Form routes read the fields as the client sends them (the course calls send "Passwword"),
-    /// JSON routes the request models; answers are the 003 response models, serialised with
+    /// JSON routes the request models; answers are the Reservation.PCL response models, serialised with
     /// Newtonsoft. Dates on the wire are UTC in DateFormat.
     /// </summary>
     public static class Program
