@@ -24,7 +24,7 @@ namespace Com.Dorberel.Materialcalendarview
 		/// DAY_NAMES_ROW
 		/// </java-name>
 		[global::Android.Runtime.Register ("DAY_NAMES_ROW")]
-		protected const int DayNamesRow = (int) 1;
+		protected const int DayNamesRow = 1;
 
 		/// <summary>
 		/// <para>The number of days in a week</para>
@@ -33,7 +33,7 @@ namespace Com.Dorberel.Materialcalendarview
 		/// DEFAULT_DAYS_IN_WEEK
 		/// </java-name>
 		[global::Android.Runtime.Register ("DEFAULT_DAYS_IN_WEEK")]
-		protected const int DefaultDaysInWeek = (int) 7;
+		protected const int DefaultDaysInWeek = 7;
 
 		/// <summary>
 		/// <para>Default max weeks to display at once</para>
@@ -42,7 +42,7 @@ namespace Com.Dorberel.Materialcalendarview
 		/// DEFAULT_MAX_WEEKS
 		/// </java-name>
 		[global::Android.Runtime.Register ("DEFAULT_MAX_WEEKS")]
-		protected const int DefaultMaxWeeks = (int) 6;
+		protected const int DefaultMaxWeeks = 6;
 
 		/// <java-name>
 		/// showOtherDates
