@@ -114,7 +114,7 @@ namespace Reservation.Droid
 			_endDate.Text = e.Date.ToString("d");
 		}
 
-		private void DatePicker_StartTime_DateSet(object sender, TimePickerDialog.TimeSetEventArgs e)
+		private void TimePicker_StartTime_TimeSet(object sender, TimePickerDialog.TimeSetEventArgs e)
 		{
 			DateTime today = DateTime.Today;
 			// Only hour and minute are used; today's date is needed just to build a DateTime to
@@ -123,7 +123,7 @@ namespace Reservation.Droid
 			_startTime.Text = time.ToString("t");
 		}
 
-		private void DatePicker_EndTime_DateSet(object sender, TimePickerDialog.TimeSetEventArgs e)
+		private void TimePicker_EndTime_TimeSet(object sender, TimePickerDialog.TimeSetEventArgs e)
 		{
 			DateTime today = DateTime.Today;
 			DateTime time = new DateTime(today.Year, today.Month, today.Day, e.HourOfDay, e.Minute, 0);
@@ -145,8 +145,8 @@ namespace Reservation.Droid
 				return;
 			}
 
-			DateTime apppointmentDate;
-			if (!DateTime.TryParse(_startDate.Text, out apppointmentDate))
+			DateTime appointmentDate;
+			if (!DateTime.TryParse(_startDate.Text, out appointmentDate))
 			{
 				Alert(Resources.GetString(Resource.String.app_name), Resources.GetString(Resource.String.error_no_app_start_date), "OK");
 				return;
@@ -162,10 +162,10 @@ namespace Reservation.Droid
 			// The date parses to midnight, so adding the time's hours and minutes gives the start;
 			// e.g. a date with "14:30" yields 14:30 on that day. Seconds from the time are
 			// dropped.
-			DateTime appStartDate = apppointmentDate.AddHours(time.Hour).AddMinutes(time.Minute);
+			DateTime appStartDate = appointmentDate.AddHours(time.Hour).AddMinutes(time.Minute);
 
-			// apppointmentDate is reused for the end date once the start has been built from it.
-			if (!DateTime.TryParse(_endDate.Text, out apppointmentDate))
+			// appointmentDate is reused for the end date once the start has been built from it.
+			if (!DateTime.TryParse(_endDate.Text, out appointmentDate))
 			{
 				Alert(Resources.GetString(Resource.String.app_name), Resources.GetString(Resource.String.error_no_app_end_date), "OK");
 				return;
@@ -178,7 +178,7 @@ namespace Reservation.Droid
 			}
 
 			// Built like the start; nothing here checks that the end is after the start.
-			DateTime appEndDate = apppointmentDate.AddHours(time.Hour).AddMinutes(time.Minute);
+			DateTime appEndDate = appointmentDate.AddHours(time.Hour).AddMinutes(time.Minute);
 
 			var response = await DataServiceHelper.AddAppointment(_appTitle.Text.Trim(), _appDescription.Text.Trim(), appStartDate, appEndDate);
 
@@ -242,9 +242,9 @@ namespace Reservation.Droid
 			DateTime.TryParse(time, out result);
 
 			// The last argument makes the picker use a 24-hour clock.
-			var datePickerFrag = new TimePickerDialog(Activity, DatePicker_StartTime_DateSet, result.Hour, result.Minute, true);
+			var timePickerFrag = new TimePickerDialog(Activity, TimePicker_StartTime_TimeSet, result.Hour, result.Minute, true);
 
-			datePickerFrag.Show();
+			timePickerFrag.Show();
 		}
 
 		private void EndTimeEdit_Click(object sender, EventArgs e)
@@ -253,9 +253,9 @@ namespace Reservation.Droid
 			DateTime result = DateTime.Now;
 			DateTime.TryParse(time, out result);
 
-			var datePickerFrag = new TimePickerDialog(Activity, DatePicker_EndTime_DateSet, result.Hour, result.Minute, true);
+			var timePickerFrag = new TimePickerDialog(Activity, TimePicker_EndTime_TimeSet, result.Hour, result.Minute, true);
 
-			datePickerFrag.Show();
+			timePickerFrag.Show();
 		}
 		#endregion
 
@@ -393,7 +393,7 @@ namespace Reservation.Droid
 
 			_calendar = _view.FindViewById<MaterialCalendarView>(Resource.Id.materialCalendarViewCalendar);
 
-			// Today is selected before HightlightDatesInCalendar runs because
+			// Today is selected before HighlightDatesInCalendar runs because
 			// GetCoursesForCurrentMonth reads _calendar.SelectedDate when no day is passed in.
 			_calendar.SetDateSelected(CalendarDay.Today(), true);
 			_calendar.SelectionMode = MaterialCalendarView.SelectionModeSingle;
@@ -402,7 +402,7 @@ namespace Reservation.Droid
 				var day = e.P0.SelectedDate;
 			};
 
-			HightlightDatesInCalendar();
+			HighlightDatesInCalendar();
 
 			_layout = _view.FindViewById<LinearLayout>(Resource.Id.linearLayoutCustomCalendar);
 			_layout.Click += (s, e) =>
@@ -411,7 +411,7 @@ namespace Reservation.Droid
 			};
 		}
 
-		private async void HightlightDatesInCalendar(CalendarDay calendarDay = null)
+		private async void HighlightDatesInCalendar(CalendarDay calendarDay = null)
 		{
 			try
 			{

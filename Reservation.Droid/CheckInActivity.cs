@@ -77,7 +77,7 @@ namespace Reservation.Droid
         ImageView _nextCourse;
         ImageView _createParticipant;
 
-        AlertDialog builder;
+        AlertDialog removeDialog;
         ScrollView _assignParticipantScrollView;
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -92,7 +92,7 @@ namespace Reservation.Droid
                 ProgressDialog progress = ProgressDialog.Show(_view.Context, "", Resources.GetText(Resource.String.selectparticipant), true);
                 this.InitValues();
                 this.InitControls();
-                this.CongiguratePopUp();
+                this.ConfiguratePopUp();
                 this.ConfigurateCreateParticipantPopUp();
                 InputMethodManager imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
                 View _focusedView = Activity.CurrentFocus; if (_focusedView != null)
@@ -141,7 +141,7 @@ namespace Reservation.Droid
         /// Builds the create-participant form into the shared popup layout, which is cleared first,
         /// so repeated opens do not stack forms, however the popup was dismissed.
         /// </summary>
-        private void PrepareCreateparticipantPopUp(ScheduledProductEventInfoModel course)
+        private void PrepareCreateParticipantPopUp(ScheduledProductEventInfoModel course)
         {
             TableLayout _titleAssignLayout = new TableLayout(Activity);
             _titleAssignLayout.Orientation = Orientation.Horizontal;
@@ -532,7 +532,7 @@ namespace Reservation.Droid
         /// Creates the shared participant-details popup once. Its content layout is refilled by
         /// ShowParticipantInfoPopUp each time it opens.
         /// </summary>
-        private void CongiguratePopUp()
+        private void ConfiguratePopUp()
         {
             popupWindow = new PopupWindow(Activity);
             popupWindow.Focusable = true;
@@ -615,21 +615,21 @@ namespace Reservation.Droid
             phoneRow.AddView(phoneLabel);
 
             //Participant's attributes(if they exist)
-            TableRow attrbutesRow = new TableRow(Activity);
-            attrbutesRow.Orientation = Orientation.Horizontal;
-            var attrbutesLabel = new TextView(Activity);
-            attrbutesLabel.SetTextColor(Color.Gray);
-            attrbutesLabel.Text = Resources.GetText(Resource.String.participantattributes) + ConvertAttributesLisyToString(participantResponse.Attributes);
-            attrbutesRow.AddView(attrbutesLabel);
+            TableRow attributesRow = new TableRow(Activity);
+            attributesRow.Orientation = Orientation.Horizontal;
+            var attributesLabel = new TextView(Activity);
+            attributesLabel.SetTextColor(Color.Gray);
+            attributesLabel.Text = Resources.GetText(Resource.String.participantattributes) + ConvertAttributesListToString(participantResponse.Attributes);
+            attributesRow.AddView(attributesLabel);
 
             TableRow participantNoteRow = new TableRow(Activity);
             participantNoteRow.Orientation = Orientation.Horizontal;
-            TableRow participantNoteRow1 = new TableRow(Activity);
-            participantNoteRow1.Orientation = Orientation.Horizontal;
+            TableRow participantNoteLabelRow = new TableRow(Activity);
+            participantNoteLabelRow.Orientation = Orientation.Horizontal;
             var participantNotelabel = new TextView(Activity);
             participantNotelabel.SetTextColor(Color.Gray);
             participantNotelabel.Text = Resources.GetText(Resource.String.addnote);
-            participantNoteRow1.AddView(participantNotelabel);
+            participantNoteLabelRow.AddView(participantNotelabel);
 
             //Participant's Note (if exists)
             var note = new EditText(Activity);
@@ -645,8 +645,8 @@ namespace Reservation.Droid
             popUplayout.AddView(LastNameRow);
             popUplayout.AddView(emailRow);
             popUplayout.AddView(phoneRow);
-            popUplayout.AddView(attrbutesRow);
-            popUplayout.AddView(participantNoteRow1);
+            popUplayout.AddView(attributesRow);
+            popUplayout.AddView(participantNoteLabelRow);
             popUplayout.AddView(participantNoteRow);
 
             //Buttons of control
@@ -727,7 +727,7 @@ namespace Reservation.Droid
         /// Joins attribute names, each wrapped as " name; ". For example, A and B give " A;  B; ".
         /// An empty list gives an empty string.
         /// </summary>
-        private string ConvertAttributesLisyToString(IList<ParticipantAttributeModel> attributes)
+        private string ConvertAttributesListToString(IList<ParticipantAttributeModel> attributes)
         {
             StringBuilder builder = new StringBuilder();
             foreach (var item in attributes)
@@ -808,7 +808,7 @@ namespace Reservation.Droid
                 // so with no events it opens with whatever content its layout already holds.
                 if (_events != null && _events.Count > 0)
                 {
-                    PrepareCreateparticipantPopUp(_events[currentposition]);
+                    PrepareCreateParticipantPopUp(_events[currentposition]);
                 }
                 _createParticipantPopUp.ShowAtLocation(_mainLayout, GravityFlags.CenterVertical, 10, 10);
                 // The popup is sized to the screen metrics captured in OnCreateView, which is
@@ -823,12 +823,11 @@ namespace Reservation.Droid
         }
 
         /// <summary>
-        /// Rebuilds the title and participant rows for one event. selectedEventId is passed as the
-        /// request's ScheduledProductId, and selectedProductEventId as its ScheduledProductEventId.
-        /// When the first argument is 0, the IDs stored in DataModel are used instead, and the
+        /// Rebuilds the title and participant rows for one event of a scheduled product. When
+        /// scheduledProductId is 0, the IDs stored in DataModel are used instead, and the
         /// position of the previous and next arrows moves to that event.
         /// </summary>
-        public async Task<bool> UpdatePage(long selectedEventId = 0, long selectedProductEventId = 0)
+        public async Task<bool> UpdatePage(long scheduledProductId = 0, long scheduledProductEventId = 0)
         {
             var progressDialog = Android.App.ProgressDialog.Show(_view.Context, "", Resources.GetText(Resource.String.updatepage), true);
             // The previous and next arrows are only made visible when there is more than one event
@@ -850,7 +849,7 @@ namespace Reservation.Droid
             };
             try
             {
-                if (selectedEventId == 0)
+                if (scheduledProductId == 0)
                 {
                     currentposition = _events.IndexOf(_events.FirstOrDefault(p => p.ScheduledProductEventId == DataModel.ScheduledProductEventId));
                     currentposition = currentposition != -1 ? currentposition : 0;
@@ -860,8 +859,8 @@ namespace Reservation.Droid
                 }
                 else
                 {
-                    request.ScheduledProductId = selectedEventId;
-                    request.ScheduledProductEventId = selectedProductEventId;
+                    request.ScheduledProductId = scheduledProductId;
+                    request.ScheduledProductEventId = scheduledProductEventId;
                     request.CourseId = DataModel.SelectedCourseId;
                 }
 
@@ -972,8 +971,8 @@ namespace Reservation.Droid
                                 DataServiceHelper.ScheduledProductEventParticipantId = participant.ScheduledProductEventParticipantId;
                                 DataModel.ScheduledProductId = response.CourseToScheduledProductEvent.CommonInfo.ScheduledProductId;
                                 DataModel.ScheduledProductEventId = response.CourseToScheduledProductEvent.CommonInfo.ScheduledProductEventId;
-                                builder = GetAlertDialog();
-                                builder.Show();
+                                removeDialog = GetAlertDialog();
+                                removeDialog.Show();
                             };
                             row.AddView(textView);
                             row.AddView(checkin);
@@ -1006,18 +1005,18 @@ namespace Reservation.Droid
         /// </summary>
         private AlertDialog GetAlertDialog()
         {
-            builder = new AlertDialog.Builder(Context).Create();
+            removeDialog = new AlertDialog.Builder(Context).Create();
 
-            builder.SetMessage(Resources.GetText(Resource.String.alertdelete));
-            builder.SetTitle(Resources.GetText(Resource.String.deleteSelectFromParticipant));
-            builder.SetButton(Resources.GetText(Resource.String.deleteallParticipant), RemoveFromCourseHandler);
-            builder.SetButton2(Resources.GetText(Resource.String.cancel), RemoveEventHandler);
-            builder.SetButton3(Resources.GetText(Resource.String.deleteselectedParticipant), RemoveFromEventHandler);
+            removeDialog.SetMessage(Resources.GetText(Resource.String.alertdelete));
+            removeDialog.SetTitle(Resources.GetText(Resource.String.deleteSelectFromParticipant));
+            removeDialog.SetButton(Resources.GetText(Resource.String.deleteallParticipant), RemoveFromCourseHandler);
+            removeDialog.SetButton2(Resources.GetText(Resource.String.cancel), CancelRemoveHandler);
+            removeDialog.SetButton3(Resources.GetText(Resource.String.deleteselectedParticipant), RemoveFromEventHandler);
 
-            return builder;
+            return removeDialog;
         }
 
-        private void RemoveEventHandler(object sender, DialogClickEventArgs e)
+        private void CancelRemoveHandler(object sender, DialogClickEventArgs e)
         {
 
         }
@@ -1106,8 +1105,8 @@ namespace Reservation.Droid
             };
             var task = Task.Run(async () =>
              {
-                 var responce = await RemoveParticipantFromEvent(removeObj);
-                 return responce;
+                 var response = await RemoveParticipantFromEvent(removeObj);
+                 return response;
              });
             task.Wait();
             UpdatePage();
@@ -1134,8 +1133,8 @@ namespace Reservation.Droid
             };
             var task = Task.Run(async () =>
             {
-                var responce = await RemoveParticipantFromCourse(removeObj);
-                return responce;
+                var response = await RemoveParticipantFromCourse(removeObj);
+                return response;
             });
             task.Wait();
             UpdatePage();

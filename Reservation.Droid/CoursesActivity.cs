@@ -196,27 +196,27 @@ namespace Reservation.Droid
                             // the left half holds date and participants, the right half is empty
                             // and right-aligned.
                             parentTableRow.WeightSum = 2;
-                            var fisrtTable = new TableLayout(Activity);
-                            fisrtTable.Orientation = Orientation.Vertical;
-                            fisrtTable.LayoutParameters = tableLayoutParams;
+                            var firstTable = new TableLayout(Activity);
+                            firstTable.Orientation = Orientation.Vertical;
+                            firstTable.LayoutParameters = tableLayoutParams;
                             var secondTable = new TableLayout(Activity);
                             secondTable.Orientation = Orientation.Vertical;
                             secondTable.LayoutParameters = tableLayoutParams;
                             secondTable.SetHorizontalGravity(GravityFlags.Right);
 
                             var courseDateInfo = new TextView(Activity);
-                            courseDateInfo.Text = CourseTitleHelper.PrepareparticipantDateTimeInfo(course);
+                            courseDateInfo.Text = CourseTitleHelper.PrepareParticipantDateTimeInfo(course);
                             courseDateInfo.SetTextColor(Color.ParseColor(GrayTextColor));
                             courseDateInfo.LayoutParameters = wrapContentParams;
                             var courseParticipationInfo = new TextView(Activity);
-                            courseParticipationInfo.Text = CourseTitleHelper.PrepareparticipantInfo(course);
+                            courseParticipationInfo.Text = CourseTitleHelper.PrepareParticipantInfo(course);
                             courseParticipationInfo.SetTextColor(Color.ParseColor(GrayTextColor));
                             courseParticipationInfo.LayoutParameters = wrapContentParams;
 
-                            fisrtTable.AddView(courseDateInfo);
-                            fisrtTable.AddView(courseParticipationInfo);
+                            firstTable.AddView(courseDateInfo);
+                            firstTable.AddView(courseParticipationInfo);
 
-                            parentTableRow.AddView(fisrtTable);
+                            parentTableRow.AddView(firstTable);
                             parentTableRow.AddView(secondTable);
 
                             linkView.AddView(courseRow);
@@ -252,8 +252,8 @@ namespace Reservation.Droid
                                     DataServiceHelper.LoadEvents = true;
                                     ((PagerActivity)_view.Context).CheckInFragment.IsLoaded = false;
 
-                                    PagerActivity vc = (PagerActivity)_view.Context;
-                                    vc.CheckInFragment.CanOpen = true;
+                                    PagerActivity pagerActivity = (PagerActivity)_view.Context;
+                                    pagerActivity.CheckInFragment.CanOpen = true;
 
                                     ViewPager viewPager = ((PagerActivity)_view.Context).Pager;
                                     // Page index 4 is the check-in page and index 3 in EventList
@@ -292,8 +292,8 @@ namespace Reservation.Droid
 
         public bool EventList()
         {
-            var vc = (PagerActivity)_view.Context;
-            vc.EventListFragment.CanOpen = true;
+            var pagerActivity = (PagerActivity)_view.Context;
+            pagerActivity.EventListFragment.CanOpen = true;
 
             ViewPager viewPager = ((PagerActivity)_view.Context).Pager;
             viewPager.SetCurrentItem(3, true);

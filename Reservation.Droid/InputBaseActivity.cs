@@ -144,8 +144,8 @@ namespace Reservation.Droid
                 editor.PutString("Password", null);
                 editor.Commit();
 
-                Intent activity2 = new Intent(this, typeof(LoginActivity));
-                this.StartActivity(activity2);
+                Intent loginIntent = new Intent(this, typeof(LoginActivity));
+                this.StartActivity(loginIntent);
             });
 
             alert.SetNegativeButton("Nein", (senderAlert, args) =>

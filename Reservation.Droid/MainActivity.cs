@@ -57,8 +57,8 @@ namespace Reservation.Droid
             ProgressDialog progressDialog = ProgressDialog.Show(this, "", "Initializing...", true);
             try
             {
-                Intent activity2 = new Intent(this, typeof(LoginActivity));
-                this.StartActivity(activity2);
+                Intent loginIntent = new Intent(this, typeof(LoginActivity));
+                this.StartActivity(loginIntent);
             }
             catch (Exception)
             {
@@ -75,19 +75,19 @@ namespace Reservation.Droid
             if (resourceId > 0)
             {
                 DataServiceHelper.UserResourceId = resourceId;
-                Intent activity2 = new Intent(this, typeof(PagerActivity));
-                this.StartActivity(activity2);
+                Intent pagerIntent = new Intent(this, typeof(PagerActivity));
+                this.StartActivity(pagerIntent);
             }
             else if (DataServiceHelper.Resources != null && DataServiceHelper.Resources.Count == 1)
             {
                 DataServiceHelper.UserResourceId = DataServiceHelper.Resources.FirstOrDefault().ResourceId;
-                Intent activity2 = new Intent(this, typeof(PagerActivity));
-                this.StartActivity(activity2);
+                Intent pagerIntent = new Intent(this, typeof(PagerActivity));
+                this.StartActivity(pagerIntent);
             }
             else
             {
-                Intent activity2 = new Intent(this, typeof(ResourcesActivity));
-                this.StartActivity(activity2);
+                Intent resourceIntent = new Intent(this, typeof(ResourcesActivity));
+                this.StartActivity(resourceIntent);
             }
         }
 

@@ -46,9 +46,9 @@ namespace Reservation.Droid
         /// </summary>
         async void CheckNetwork()
         {
-            var cal = await CalculatorHelper.CheckNetworkAsync();
+            var network = await CalculatorHelper.CheckNetworkAsync();
 
-            if (!cal)
+            if (!network)
                 Alert("Alert", Resources.GetText(Resource.String.mobile_enable_wifi_alert), "OK");
         }
 
@@ -106,9 +106,9 @@ namespace Reservation.Droid
 
         public static Intent CreateIntent(Context context)
         {
-            var i = new Intent(context, typeof(OverviewActivity));
+            var intent = new Intent(context, typeof(OverviewActivity));
 
-            return i;
+            return intent;
         }
         /// <summary>
         /// The message list is always empty here, so this always returns true and no alert is
@@ -233,10 +233,10 @@ namespace Reservation.Droid
                             row.AddView(courseTitleView);
                             // An empty row at least 20 pixels high acts as a spacer between course
                             // rows.
-                            var row1 = new TableRow(base.Activity);
-                            row1.SetMinimumHeight(20);
+                            var emptyRow = new TableRow(base.Activity);
+                            emptyRow.SetMinimumHeight(20);
                             _coursesList.AddView(row);
-                            _coursesList.AddView(row1);
+                            _coursesList.AddView(emptyRow);
                         }
                         var itemsCount = response.Courses.Count();
                         if (itemsCount == 1)

@@ -58,12 +58,12 @@ namespace Reservation.Droid
             CheckInFragment = new CheckInActivity();
             EventListFragment = new EventListActivity();
             // Initialize adapters
-            var adapter1 = new MainPagerAdapter(SupportFragmentManager, new Android.Support.V4.App.Fragment[] {
+            var adapter = new MainPagerAdapter(SupportFragmentManager, new Android.Support.V4.App.Fragment[] {
             OverviewFragment,
             CalendarFragment,
             CoursesFragment,EventListFragment,CheckInFragment });
             Pager = FindViewById<ViewPager>(Resource.Id.pager1);
-            Pager.Adapter = adapter1;
+            Pager.Adapter = adapter;
             // This only guards attaching the handler. Exceptions thrown inside the async handler
             // are not caught here.
             try
@@ -98,8 +98,8 @@ namespace Reservation.Droid
                         // the pager back to the calendar.
                         if (this.CurrentPosition != 3)
                         {
-                            var result1 = await CoursesFragment.UpdateCourses();
-                            if (!result1)
+                            var result = await CoursesFragment.UpdateCourses();
+                            if (!result)
                             {
                                 Pager.SetCurrentItem(1, true);
                             }

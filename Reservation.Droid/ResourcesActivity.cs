@@ -54,10 +54,10 @@ namespace Reservation.Droid
             var btnSave = FindViewById<Button>(Resource.Id.resourseBtnSave);
             TextView CurrentSelected = FindViewById<TextView>(Resource.Id.currentSelecetdTxt);
             CurrentSelected.Text = "";
-            var currres = CurrentSelectedResoursce();
-            if (currres != null)
+            var currentResource = CurrentSelectedResource();
+            if (currentResource != null)
             {
-                CurrentSelected.Text = ": "+ currres;
+                CurrentSelected.Text = ": "+ currentResource;
             }
             CurrentSelected.SetTextColor(Color.Black);
             btnOK.Click += (o, e) =>
@@ -84,7 +84,7 @@ namespace Reservation.Droid
                 // throws.
                 var selectedId = DataServiceHelper.Resources.FirstOrDefault(p => p.ResourceName == selectedName).ResourceId;
                 DataServiceHelper.UserResourceId = selectedId;
-                StoreSelectedResourse(selectedId);
+                StoreSelectedResource(selectedId);
                 CurrentSelected.Text = ": "+selectedName.ToString();
                 var searchPage = new Intent(this, typeof(PagerActivity));
                 StartActivity(searchPage);
@@ -92,7 +92,7 @@ namespace Reservation.Droid
             };
         }
 
-        private void StoreSelectedResourse(long id)
+        private void StoreSelectedResource(long id)
         {
             // The id is stored as a string under "ResourseId" in the private "LocalStorage"
             // preferences. Code reading it back must use the same keys and parse it.
@@ -106,7 +106,7 @@ namespace Reservation.Droid
         /// Returns null when the list is empty or missing, or when UserResourceId matches none of
         /// it. With UserResourceId 0 the first resource is shown.
         /// </summary>
-        private string CurrentSelectedResoursce()
+        private string CurrentSelectedResource()
         {
             if (DataServiceHelper.Resources != null && DataServiceHelper.Resources.Count > 0)
             {

@@ -11,10 +11,10 @@ namespace Reservation.Droid.Helpers
     {
         public static string PrepareCourseOverView(CourseModel course)
         {
-            return string.Format("{0}\n{1}\n{2}", course.Title, PrepareparticipantDateTimeInfo(course), PrepareparticipantInfo(course));
+            return string.Format("{0}\n{1}\n{2}", course.Title, PrepareParticipantDateTimeInfo(course), PrepareParticipantInfo(course));
         }
 
-        public static string PrepareparticipantDateTimeInfo(CourseModel course)
+        public static string PrepareParticipantDateTimeInfo(CourseModel course)
         {
             return string.Format("{0} {1} {2}", course.Date.ToString("g"), course.Duration, Application.Context.Resources.GetText(Resource.String.hours));
         }
@@ -22,7 +22,7 @@ namespace Reservation.Droid.Helpers
         /// <summary>
         /// One participant is named; otherwise their count is given.
         /// </summary>
-        public static string PrepareparticipantInfo(CourseModel course)
+        public static string PrepareParticipantInfo(CourseModel course)
         {
             var resources = Application.Context.Resources;
             int participantCount = course.Participants.Count();
