@@ -426,7 +426,7 @@ namespace Reservation.Droid
 					// The course date is a DateTime with months 1–12, so the month is reduced by
 					// one before it becomes a CalendarDay; each course adds its own decorator, so
 					// two courses on one day add two.
-					var redDecorator = new CalendarDateDecorator(Convert.ToInt32(Android.Graphics.Color.Red), CalendarDay.From(item.Date.Year, item.Date.Month - 1, item.Date.Day));
+					var redDecorator = new CalendarDateDecorator(Android.Graphics.Color.Red, CalendarDay.From(item.Date.Year, item.Date.Month - 1, item.Date.Day));
 					redDecorator.ShouldDecorate(CalendarDay.From(item.Date.Year, item.Date.Month - 1, item.Date.Day));
 					_calendar.AddDecorator(redDecorator);
 				}
@@ -536,12 +536,7 @@ namespace Reservation.Droid
 
 			// The fetch runs on a worker thread and is awaited, so the UI thread is free until
 			// GetCourses returns.
-			IEnumerable<CourseModel> courses = (await Task.Run(async () =>
-			{
-				CoursesResponse response = await DataServiceHelper.GetCourses(firstDayOfMonth, lastDayOfMonth);
-
-				return response;
-			})).Courses;
+			IEnumerable<CourseModel> courses = (await Task.Run(() => DataServiceHelper.GetCourses(firstDayOfMonth, lastDayOfMonth))).Courses;
 
 			return courses.ToList();
 		}

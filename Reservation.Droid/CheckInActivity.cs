@@ -125,10 +125,10 @@ namespace Reservation.Droid
             _createParticipantPopUplayout.SetPadding(25, 20, 25, 25);
 
             GradientDrawable gd = new GradientDrawable();
-            gd.SetColor((int)Color.White);
+            gd.SetColor(Color.White);
             gd.SetCornerRadius(10);
             gd.SetStroke(2, Color.Gray);
-            _createParticipantPopUplayout.Background = (gd);
+            _createParticipantPopUplayout.Background = gd;
 
             _assignParticipantScrollView.AddView(_createParticipantPopUplayout);
 
@@ -342,8 +342,7 @@ namespace Reservation.Droid
 
         private async Task<BaseResponse> AddNewParticipant(AssignParticipantToScheduledProduct assignParticipant)
         {
-            BaseResponse response = await DataServiceHelper.AssignParticipant(assignParticipant);
-            return response;
+            return await DataServiceHelper.AssignParticipant(assignParticipant);
         }
 
         public override void OnResume()
@@ -375,7 +374,6 @@ namespace Reservation.Droid
         /// </summary>
         private async Task<bool> LoadCourses()
         {
-            CourseToScheduledProductResponse _response = new CourseToScheduledProductResponse();
             GetScheduledProductEventsInfoRequest request = new GetScheduledProductEventsInfoRequest
             {
                 ClientId = DataServiceHelper.ClientId,
@@ -387,12 +385,11 @@ namespace Reservation.Droid
             };
             request.CourseId = DataModel.SelectedCourseId;
             request.ScheduledProductId = DataModel.ScheduledProductId;
-            _response = await DataServiceHelper.GetListOfCourseEvents(request);
+            CourseToScheduledProductResponse response = await DataServiceHelper.GetListOfCourseEvents(request);
 
-            if (_response != null && _response.Ok)
+            if (response != null && response.Ok)
             {
-                _events = new List<ScheduledProductEventInfoModel>();
-                _events = _response.CourseToScheduledProduct.EventsInfos.ToList();
+                _events = response.CourseToScheduledProduct.EventsInfos.ToList();
             }
             return true;
         }
@@ -544,10 +541,10 @@ namespace Reservation.Droid
             popUplayout.SetPadding(25, 20, 25, 25);
 
             GradientDrawable gd = new GradientDrawable();
-            gd.SetColor((int)Color.White);
+            gd.SetColor(Color.White);
             gd.SetCornerRadius(10);
             gd.SetStroke(2, Color.Gray);
-            popUplayout.Background = (gd);
+            popUplayout.Background = gd;
 
             popupWindow.ContentView = popUplayout;
             popupWindow.Width = ViewGroup.LayoutParams.WrapContent;
@@ -742,8 +739,7 @@ namespace Reservation.Droid
             // The list of events is loaded synchronously by blocking on the task's Result. Every
             // handler below reads _events, so the navigation and create handlers can only run
             // after this load returns.
-            Task<bool> loadTask = Task.Run(() => LoadCourses());
-            bool loaded = loadTask.Result;
+            bool loaded = Task.Run(() => LoadCourses()).Result;
             if (loaded)
             {
                 if (_events != null && _events.Count() != 0 && DataModel.ScheduledProductEventId != 0)
@@ -950,7 +946,7 @@ namespace Reservation.Droid
                                 }
                                 else
                                 {
-                                    absent.SetTextColor(Color.ParseColor(SelectedItemColor)); ;
+                                    absent.SetTextColor(Color.ParseColor(SelectedItemColor));
                                     absent.SetTypeface(null, TypefaceStyle.Bold);
                                 }
                             }
@@ -1027,9 +1023,8 @@ namespace Reservation.Droid
         /// </summary>
         private string PrepareCourseOverView(CourseModel course)
         {
-            string result = string.Empty;
             int participantCount = course.Participants.Count();
-            result = string.Format("{0}\n{1} x\n {2} {3}\n", course.Title, course.Date.ToString("g"), course.Duration, this.Resources.GetText(Resource.String.hours));
+            string result = string.Format("{0}\n{1} x\n {2} {3}\n", course.Title, course.Date.ToString("g"), course.Duration, this.Resources.GetText(Resource.String.hours));
             if (participantCount == 1)
             {
                 PersonModel participant = course.Participants.FirstOrDefault();
@@ -1103,11 +1098,7 @@ namespace Reservation.Droid
                 ScheduledProductId = DataModel.ScheduledProductId,
                 ScheduledProductEventParticipantId = DataServiceHelper.ScheduledProductEventParticipantId
             };
-            var task = Task.Run(async () =>
-             {
-                 var response = await RemoveParticipantFromEvent(removeObj);
-                 return response;
-             });
+            var task = Task.Run(() => RemoveParticipantFromEvent(removeObj));
             task.Wait();
             UpdatePage();
             this.ShowAlertDialog(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
@@ -1131,11 +1122,7 @@ namespace Reservation.Droid
                 ParticipantId = DataServiceHelper.ParticipantId,
                 ScheduledProductId = DataModel.ScheduledProductId
             };
-            var task = Task.Run(async () =>
-            {
-                var response = await RemoveParticipantFromCourse(removeObj);
-                return response;
-            });
+            var task = Task.Run(() => RemoveParticipantFromCourse(removeObj));
             task.Wait();
             UpdatePage();
             this.ShowAlertDialog(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
@@ -1143,14 +1130,12 @@ namespace Reservation.Droid
 
         private async Task<BaseResponse> RemoveParticipantFromCourse(RemoveParticipantFromProductRequest removeParticipant)
         {
-            BaseResponse response = await DataServiceHelper.RemoveParticipantFromCourse(removeParticipant);
-            return response;
+            return await DataServiceHelper.RemoveParticipantFromCourse(removeParticipant);
         }
 
         private async Task<BaseResponse> RemoveParticipantFromEvent(RemoveParticipantFromProductEventRequest removeParticipant)
         {
-            BaseResponse response = await DataServiceHelper.RemoveParticipantFromEvent(removeParticipant);
-            return response;
+            return await DataServiceHelper.RemoveParticipantFromEvent(removeParticipant);
         }
     }
 }

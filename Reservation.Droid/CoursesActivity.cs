@@ -165,7 +165,7 @@ namespace Reservation.Droid
                             linkView.LayoutParameters = layoutParam;
                             linkView.SetColumnStretchable(column: 2, isStretchable: true);
                             var drawable = new GradientDrawable();
-                            drawable.SetColor((int)Color.White);
+                            drawable.SetColor(Color.White);
                             drawable.SetCornerRadius(10);
                             drawable.SetStroke(2, Color.Gray);
                             linkView.Background = drawable;
@@ -471,8 +471,7 @@ namespace Reservation.Droid
                 return false;
             }
 
-            bool calculationResult = await CalculateAsync();
-            return calculationResult;
+            return await CalculateAsync();
         }
 
 

@@ -318,12 +318,7 @@ namespace Reservation.Droid
 
         private string PrepareEventsTitle(CourseToScheduledProductResponse data)
         {
-            string value = string.Empty;
-
-            value = $"{data.CourseToScheduledProduct.Name}\n{Resources.GetText(Resource.String.max_participants_count)}:({data.CourseToScheduledProduct.MaxParticipantsCount}) / {Resources.GetText(Resource.String.status)}:{data.CourseToScheduledProduct.Published}";
-
-
-            return value;
+            return $"{data.CourseToScheduledProduct.Name}\n{Resources.GetText(Resource.String.max_participants_count)}:({data.CourseToScheduledProduct.MaxParticipantsCount}) / {Resources.GetText(Resource.String.status)}:{data.CourseToScheduledProduct.Published}";
         }
 
         private void CheckIn()

@@ -153,7 +153,7 @@ namespace Reservation.Droid
                 return;
             });
 
-            Dialog dialog = alert.Show();
+            alert.Show();
         }
     }
 }

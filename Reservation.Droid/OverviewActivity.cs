@@ -72,7 +72,6 @@ namespace Reservation.Droid
             {
                 _view = inflater.Inflate(Resource.Layout.OverviewView, container, false);
                 CheckNetwork();
-                var metrics = Resources.DisplayMetrics;
                 SettingsHelper.DeviceType = Reservation.PCL.Enums.DeviceTypeEnum.Android;
                 Init();
                 InitControls();
@@ -163,8 +162,7 @@ namespace Reservation.Droid
             try
             {
                 // Upper bound for the request: now plus four days, time of day included.
-                DateTime maxDate = DateTime.Now;
-                maxDate = maxDate.AddDays(4);
+                DateTime maxDate = DateTime.Now.AddDays(4);
 
                 var response = await DataServiceHelper.GetTodayBookedCourses(maxDate);
 

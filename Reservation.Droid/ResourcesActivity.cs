@@ -85,7 +85,7 @@ namespace Reservation.Droid
                 var selectedId = DataServiceHelper.Resources.FirstOrDefault(p => p.ResourceName == selectedName).ResourceId;
                 DataServiceHelper.UserResourceId = selectedId;
                 StoreSelectedResource(selectedId);
-                CurrentSelected.Text = ": "+selectedName.ToString();
+                CurrentSelected.Text = ": "+selectedName;
                 var searchPage = new Intent(this, typeof(PagerActivity));
                 StartActivity(searchPage);
                 this.progressBar.Visibility = ViewStates.Invisible;
@@ -115,8 +115,7 @@ namespace Reservation.Droid
                 { 
                     return DataServiceHelper.Resources.FirstOrDefault().ResourceName;
                 }
-                var res = DataServiceHelper.Resources.FirstOrDefault(p => p.ResourceId == DataServiceHelper.UserResourceId)?.ResourceName;
-                return res;
+                return DataServiceHelper.Resources.FirstOrDefault(p => p.ResourceId == DataServiceHelper.UserResourceId)?.ResourceName;
 
 
             }

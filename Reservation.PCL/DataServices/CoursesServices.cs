@@ -312,7 +312,7 @@ namespace Reservation.PCL.DataServices
             var handler = new HttpClientHandler();
             using (var client = new HttpClient(handler))
             {
-                var httpContent = new StringContent(JsonConvert.SerializeObject(assignParticipant).ToString(), Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(JsonConvert.SerializeObject(assignParticipant), Encoding.UTF8, "application/json");
                 try
                 {
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
@@ -431,7 +431,7 @@ namespace Reservation.PCL.DataServices
             var handler = new HttpClientHandler();
             using (var client = new HttpClient(handler))
             {
-                var httpContent = new StringContent(JsonConvert.SerializeObject(participantModel).ToString(), Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(JsonConvert.SerializeObject(participantModel), Encoding.UTF8, "application/json");
                 try
                 {
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
@@ -459,7 +459,7 @@ namespace Reservation.PCL.DataServices
             var handler = new HttpClientHandler();
             using (var client = new HttpClient(handler))
             {
-                var httpContent = new StringContent(JsonConvert.SerializeObject(noteRequest).ToString(), Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(JsonConvert.SerializeObject(noteRequest), Encoding.UTF8, "application/json");
                 try
                 {
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
@@ -487,7 +487,7 @@ namespace Reservation.PCL.DataServices
             var handler = new HttpClientHandler();
             using (var client = new HttpClient(handler))
             {
-                var httpContent = new StringContent(JsonConvert.SerializeObject(eventsInfoRequest).ToString(), Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(JsonConvert.SerializeObject(eventsInfoRequest), Encoding.UTF8, "application/json");
                 try
                 {
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
@@ -510,7 +510,7 @@ namespace Reservation.PCL.DataServices
             var handler = new HttpClientHandler();
             using (var client = new HttpClient(handler))
             {
-                var httpContent = new StringContent(JsonConvert.SerializeObject(removeParticipant).ToString(), Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(JsonConvert.SerializeObject(removeParticipant), Encoding.UTF8, "application/json");
                 try
                 {
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
@@ -544,7 +544,7 @@ namespace Reservation.PCL.DataServices
             var handler = new HttpClientHandler();
             using (var client = new HttpClient(handler))
             {
-                var httpContent = new StringContent(JsonConvert.SerializeObject(removeParticipant).ToString(), Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(JsonConvert.SerializeObject(removeParticipant), Encoding.UTF8, "application/json");
                 try
                 {
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
@@ -577,7 +577,7 @@ namespace Reservation.PCL.DataServices
             var handler = new HttpClientHandler();
             using (var client = new HttpClient(handler))
             {
-                var httpContent = new StringContent(JsonConvert.SerializeObject(eventInfoRequest).ToString(), Encoding.UTF8, "application/json");
+                var httpContent = new StringContent(JsonConvert.SerializeObject(eventInfoRequest), Encoding.UTF8, "application/json");
                 try
                 {
                     var json = await (await client.PostAsync(url, httpContent)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();

@@ -326,14 +326,9 @@ namespace Reservation.PCL.Helpers
                 }
 
                 var service = new CoursesServices();
-                // The elapsed time is measured but never read.
-                var stopwatch = new System.Diagnostics.Stopwatch();
-                stopwatch.Start();
 
                 coursesResponse = await service.GetCourses(Token, UserName, Password, UserResourceId,
                     ClientId, SystemUri, beginDate, endDate);
-
-                stopwatch.Stop();
 
                 if ((coursesResponse != null) && (coursesResponse.Ok))
                 {
