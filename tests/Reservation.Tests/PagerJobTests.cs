@@ -5,7 +5,7 @@ using Xunit;
 namespace Reservation.Tests
 {
     /// <summary>
-    /// Jobs 5 to 9 on the device: the pager's overview, calendar, courses, event list and check-in
+    /// On the device: the pager's overview, calendar, courses, event list and check-in
     /// pages, for resource 1 of the seed (see BackendTest).
     /// </summary>
     public class PagerJobTests : DeviceTest

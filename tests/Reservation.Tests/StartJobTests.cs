@@ -4,7 +4,7 @@ using Xunit;
 namespace Reservation.Tests
 {
     /// <summary>
-    /// Jobs 1 to 4 on the device: start, sign-in, resource choice and the options menu.
+    /// On the device: start, sign-in, resource choice and the options menu.
     /// </summary>
     public class StartJobTests : DeviceTest
     {
