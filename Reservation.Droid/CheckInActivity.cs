@@ -348,8 +348,8 @@ namespace Reservation.Droid
         public override void OnResume()
         {
             base.OnResume();
-            var orientation = Resources.Configuration;
-            if (orientation.Orientation == Android.Content.Res.Orientation.Portrait)
+            var config = Resources.Configuration;
+            if (config.Orientation == Android.Content.Res.Orientation.Portrait)
             {
                 this.SetPortrait();
             }
@@ -879,24 +879,24 @@ namespace Reservation.Droid
                             var textView = new TextView(Activity);
                             textView.Text = participant.FullName;
                             textView.LayoutParameters = new TableRow.LayoutParams((int)numTableLayoutWeights.zero);
-                            var view = new TextView(Activity);
-                            view.Text = Resources.GetText(Resource.String.participant) + "\t\t";
+                            var detailsLink = new TextView(Activity);
+                            detailsLink.Text = Resources.GetText(Resource.String.participant) + "\t\t";
                             // The details link is highlighted in the selection colour when the
                             // participant already has a note, so staff can see which participants
                             // are annotated.
                             if (string.IsNullOrEmpty(participant.ParticipatedNote))
                             {
-                                view.SetTextColor(Color.Gray);
+                                detailsLink.SetTextColor(Color.Gray);
                             }
                             else
                             {
-                                view.SetTextColor(Color.ParseColor(SelectedItemColor));
+                                detailsLink.SetTextColor(Color.ParseColor(SelectedItemColor));
                             }
-                            view.LayoutParameters = new TableRow.LayoutParams((int)numTableLayoutWeights.one);
+                            detailsLink.LayoutParameters = new TableRow.LayoutParams((int)numTableLayoutWeights.one);
                             // The popup is shown straight away, but ShowParticipantInfoPopUp fills
                             // it only after its awaited request completes. The content therefore
                             // appears after the window opens.
-                            view.Click += async (sender, e) =>
+                            detailsLink.Click += async (sender, e) =>
                             {
                                 this.ShowParticipantInfoPopUp(response.CourseToScheduledProductEvent, participant);
                                 popupWindow.ShowAtLocation(_mainLayout, GravityFlags.CenterVertical, 10, 10);
@@ -975,7 +975,7 @@ namespace Reservation.Droid
                             row.AddView(absent);
                             var infoRow = new TableRow(Activity);
                             infoRow.SetPadding(0, 20, 0, 0);
-                            infoRow.AddView(view);
+                            infoRow.AddView(detailsLink);
                             infoRow.AddView(removeLink);
                             _participantsList.AddView(row);
                             _participantsList.AddView(infoRow);

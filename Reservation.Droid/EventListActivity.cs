@@ -157,14 +157,14 @@ namespace Reservation.Droid
         /// </summary>
         public async Task<bool> UpdateCourses(long selectedCourseId = 0, long scheduledProductId = 0)
         {
-            var progressDialog = new ProgressBar(this.Context);
-            RelativeLayout.LayoutParams p = new RelativeLayout.LayoutParams(100, 100);
-            p.AddRule(LayoutRules.CenterInParent);
-            _mainLayout.AddView(progressDialog, p);
+            var progressBar = new ProgressBar(this.Context);
+            RelativeLayout.LayoutParams progressBarParams = new RelativeLayout.LayoutParams(100, 100);
+            progressBarParams.AddRule(LayoutRules.CenterInParent);
+            _mainLayout.AddView(progressBar, progressBarParams);
 
             this.Activity.RunOnUiThread(delegate ()
             {
-                progressDialog.Visibility = ViewStates.Visible;
+                progressBar.Visibility = ViewStates.Visible;
             });
 
             if (_courses.Count > 1)
@@ -275,7 +275,7 @@ namespace Reservation.Droid
             }
             finally
             {
-                progressDialog.Visibility = ViewStates.Gone;
+                progressBar.Visibility = ViewStates.Gone;
             }
 
             return true;

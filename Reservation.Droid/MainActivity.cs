@@ -34,8 +34,8 @@ namespace Reservation.Droid
             ProgressDialog progressDialog = ProgressDialog.Show(this, "", Resources.GetText(Resource.String.load_login_options), true);
             bool result = await this.CheckUserAuth();
 
-            Button settingsLogin = this.FindViewById<Button>(Resource.Id.ContinueButton);
-            settingsLogin.Click += (object sender, System.EventArgs e) =>
+            Button continueButton = this.FindViewById<Button>(Resource.Id.ContinueButton);
+            continueButton.Click += (object sender, System.EventArgs e) =>
             {
                 this.ContinueClick();
             };

@@ -66,8 +66,8 @@ namespace Reservation.Droid
                 // thread, so the bar is set and cleared before any redraw.
                 this.progressBar.Visibility = ViewStates.Visible;
             
-                var searchPage = new Intent(this, typeof(PagerActivity));
-                StartActivity(searchPage);
+                var pagerIntent = new Intent(this, typeof(PagerActivity));
+                StartActivity(pagerIntent);
                 this.progressBar.Visibility = ViewStates.Invisible;
             };
 
@@ -86,8 +86,8 @@ namespace Reservation.Droid
                 DataServiceHelper.UserResourceId = selectedId;
                 StoreSelectedResource(selectedId);
                 CurrentSelected.Text = ": "+selectedName;
-                var searchPage = new Intent(this, typeof(PagerActivity));
-                StartActivity(searchPage);
+                var pagerIntent = new Intent(this, typeof(PagerActivity));
+                StartActivity(pagerIntent);
                 this.progressBar.Visibility = ViewStates.Invisible;
             };
         }
