@@ -283,7 +283,7 @@ namespace Reservation.Droid
                     var response = await AddNewParticipant(assignParticipant);
                     if (response.Ok)
                     {
-                        this.ShowAlertDialog(Resources.GetText(Resource.String.successfullyadd));
+                        this.ShowToast(Resources.GetText(Resource.String.successfullyadd));
                         // On success the page reloads for the same event, so the new participant
                         // appears in the list.
                         await this.UpdatePage(assignParticipant.ScheduledProductId, assignParticipant.ScheduledProductEventId);
@@ -667,11 +667,11 @@ namespace Reservation.Droid
                     // After the note is saved, the page reloads for the same event, so the note
                     // shows on the participant's details link.
                     await UpdatePage(course.CommonInfo.ScheduledProductId, course.CommonInfo.ScheduledProductEventId);
-                    this.ShowAlertDialog(this.Resources.GetText(Resource.String.successfullysaved));
+                    this.ShowToast(this.Resources.GetText(Resource.String.successfullysaved));
                 }
                 else
                 {
-                    this.ShowAlertDialog(this.Resources.GetText(Resource.String.error));
+                    this.ShowToast(this.Resources.GetText(Resource.String.error));
                 }
                 if (popUplayout.ChildCount > 0)
                 {
@@ -1065,7 +1065,7 @@ namespace Reservation.Droid
         /// <summary>
         /// Shows a long toast near the top of the screen, offset 160 pixels down.
         /// </summary>
-        private void ShowAlertDialog(string message)
+        private void ShowToast(string message)
         {
             var alertMessage = Toast.MakeText(Activity, message, ToastLength.Long);
             alertMessage.SetGravity(GravityFlags.Top, 0, 160);
@@ -1101,7 +1101,7 @@ namespace Reservation.Droid
             var task = Task.Run(() => RemoveParticipantFromEvent(removeObj));
             task.Wait();
             UpdatePage();
-            this.ShowAlertDialog(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
+            this.ShowToast(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
         }
 
         /// <summary>
@@ -1125,7 +1125,7 @@ namespace Reservation.Droid
             var task = Task.Run(() => RemoveParticipantFromCourse(removeObj));
             task.Wait();
             UpdatePage();
-            this.ShowAlertDialog(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
+            this.ShowToast(Resources.GetText(task.Result != null && task.Result.Ok ? Resource.String.succesfullydelete : Resource.String.participantassigningerror));
         }
 
         private async Task<BaseResponse> RemoveParticipantFromCourse(RemoveParticipantFromProductRequest removeParticipant)

@@ -235,7 +235,7 @@ namespace Reservation.Droid
 
                                 if (DataModel.ScheduledProductId == 0 || DataModel.SelectedCourseId == 0)
                                 {
-                                    this.ShowAlertDialog(message: Resources.GetText(Resource.String.CitaDetail_Error));
+                                    this.ShowToast(message: Resources.GetText(Resource.String.CitaDetail_Error));
                                     return;
                                 }
 
@@ -480,7 +480,7 @@ namespace Reservation.Droid
         /// <summary>
         /// Shows the message as a long toast near the top of the screen, not as a dialog.
         /// </summary>
-        private void ShowAlertDialog(string message)
+        private void ShowToast(string message)
         {
             var toast = Toast.MakeText(context: Activity, text: message, duration: ToastLength.Long);
             toast.SetGravity(GravityFlags.Top, xOffset: 0, yOffset: 160);

@@ -202,7 +202,7 @@ namespace Reservation.Droid
                                 ViewPager pager = ((PagerActivity)_view.Context).Pager;
                                 if (DataModel.ScheduledProductId == 0 || DataModel.SelectedCourseId == 0)
                                 {
-                                    ShowAlertDialog(Resources.GetText(Resource.String.mobile_error_message));
+                                    ShowToast(Resources.GetText(Resource.String.mobile_error_message));
                                     loadCourses.Dismiss();
                                     // Also dismisses the outer load dialog captured by this
                                     // closure, though that dialog was already dismissed in the
@@ -290,7 +290,7 @@ namespace Reservation.Droid
             return true;
         }
 
-        void ShowAlertDialog(string message)
+        void ShowToast(string message)
         {
             var toast = Toast.MakeText(base.Activity, message, ToastLength.Long);
             toast.SetGravity(GravityFlags.Top, 0, 160);
